@@ -172,9 +172,9 @@ namespace BouquetEditorSuite
             UpdateLanguage();
             // FindStringExact returns -1 when the saved style matches no entry, which leaves
             // nothing selected.
-            CB_PiconStyle.SelectedIndex = CB_PiconStyle.FindStringExact(BouquetEditorSuite.Properties.Settings.Default.mainpiconstyle);
+            CB_PiconStyle.SelectedIndex = CB_PiconStyle.FindStringExact(My.MySettings.Default.mainpiconstyle);
             // Any saved value other than "Name", including an empty one, selects "Reference".
-            if (BouquetEditorSuite.Properties.Settings.Default.mainpicontype == "Name") {
+            if (My.MySettings.Default.mainpicontype == "Name") {
                 CB_PiconType.SelectedIndex = CB_PiconType.FindStringExact(Language.GetString("Name"));
             } else { 
                 CB_PiconType.SelectedIndex = CB_PiconType.FindStringExact(Language.GetString("Reference")); 

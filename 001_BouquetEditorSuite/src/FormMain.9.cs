@@ -35,7 +35,7 @@ namespace BouquetEditorSuite
                 // Builds one DataView condition per configured service type and joins them with
                 // OR. For example, "1,22" gives "servicetype='1' OR servicetype='22'". An empty
                 // setting yields a single servicetype='' condition.
-                string[] servicetypes = Properties.Settings.Default.servicetypes.Split(',');
+                string[] servicetypes = My.MySettings.Default.servicetypes.Split(',');
                 for (int i = 0; i <= servicetypes.Length - 1; i++)
                 {
                     filters.Add("servicetype='" + servicetypes[i] + "'");
@@ -55,7 +55,7 @@ namespace BouquetEditorSuite
                 CheckSort.RemoveFilter();
                 // The service type filter only applies when channel filtering is on; otherwise
                 // every channel in CheckSort is processed.
-                if (Properties.Settings.Default.channelfilter)
+                if (My.MySettings.Default.channelfilter)
                 {
                     CheckSort.Filter = filter;
                 }
@@ -74,7 +74,7 @@ namespace BouquetEditorSuite
                         // Colon, asterisk, question mark, double quote, angle brackets and pipe
                         // are replaced with replacechar. For example, "A:B" with "_" becomes
                         // "A_B.png".
-                        path = Properties.Settings.Default.bouqueteditorpath + "\\Picons\\" + types[0] + "\\" + types[1] + "\\" + Regex.Replace(export_row, "[\\:*?\"<>|]", Properties.Settings.Default.replacechar) + ".png";
+                        path = My.MySettings.Default.bouqueteditorpath + "\\Picons\\" + types[0] + "\\" + types[1] + "\\" + Regex.Replace(export_row, "[\\:*?\"<>|]", My.MySettings.Default.replacechar) + ".png";
                     }
                     else
                     {
@@ -82,18 +82,18 @@ namespace BouquetEditorSuite
                         // in the order servicetype, serviceid, transponderid, networkid, namespace
                         // for MakeReference.
                         string[] spl = (((DataRowView)CheckSort[i]).Row["servicetype"] + ":" + ((DataRowView)CheckSort[i]).Row["serviceid"] + ":" + ((DataRowView)CheckSort[i]).Row["transponderid"] + ":" + ((DataRowView)CheckSort[i]).Row["networkid"] + ":" + ((DataRowView)CheckSort[i]).Row["namespace"]).Split(':');
-                        path = Properties.Settings.Default.bouqueteditorpath + "\\Picons\\" + types[0] + "\\" + types[1] + "\\" + MakeReference(spl) + ".png";
+                        path = My.MySettings.Default.bouqueteditorpath + "\\Picons\\" + types[0] + "\\" + types[1] + "\\" + MakeReference(spl) + ".png";
                     }
                     string _path = "";
                     if (types[3] == "Name")
                     {
                         string export_row = Convert.ToString(((DataRowView)CheckSort[i]).Row["name"]);
-                        _path = Properties.Settings.Default.bouqueteditorpath + "\\Picons\\" + types[2] + "\\" + types[3] + "\\" + Regex.Replace(export_row, "[\\:*?\"<>|]", Properties.Settings.Default.replacechar) + ".png";
+                        _path = My.MySettings.Default.bouqueteditorpath + "\\Picons\\" + types[2] + "\\" + types[3] + "\\" + Regex.Replace(export_row, "[\\:*?\"<>|]", My.MySettings.Default.replacechar) + ".png";
                     }
                     else
                     {
                         string[] spl = (((DataRowView)CheckSort[i]).Row["servicetype"] + ":" + ((DataRowView)CheckSort[i]).Row["serviceid"] + ":" + ((DataRowView)CheckSort[i]).Row["transponderid"] + ":" + ((DataRowView)CheckSort[i]).Row["networkid"] + ":" + ((DataRowView)CheckSort[i]).Row["namespace"]).Split(':');
-                        _path = Properties.Settings.Default.bouqueteditorpath + "\\Picons\\" + types[2] + "\\" + types[3] + "\\" + MakeReference(spl) + ".png";
+                        _path = My.MySettings.Default.bouqueteditorpath + "\\Picons\\" + types[2] + "\\" + types[3] + "\\" + MakeReference(spl) + ".png";
                     }
 
                     // Reported before the copy, with the 1-based position and the target path
@@ -119,17 +119,17 @@ namespace BouquetEditorSuite
                         // Looks up a stored link entry for the missing source picon by its path
                         // relative to the Picons folder. Single quotes are doubled because the
                         // name sits inside a quoted filter literal.
-                        SymlinkSort.Filter = "type='" + types[1] + "' AND style='" + types[0] + "' AND name='" + path.Replace(Properties.Settings.Default.bouqueteditorpath + "\\Picons", "").Replace("'", "''") + "'";
+                        SymlinkSort.Filter = "type='" + types[1] + "' AND style='" + types[0] + "' AND name='" + path.Replace(My.MySettings.Default.bouqueteditorpath + "\\Picons", "").Replace("'", "''") + "'";
                         // Only exactly one matching entry is followed. None or several are logged
                         // as not created.
                         if (SymlinkSort.Count == 1)
                         {
                             //make real path
-                            string piconpath = Properties.Settings.Default.bouqueteditorpath + "/picons" + ((DataRowView)SymlinkSort[0])["ref"];
+                            string piconpath = My.MySettings.Default.bouqueteditorpath + "/picons" + ((DataRowView)SymlinkSort[0])["ref"];
 
                             //check if symlink exists
                             SymlinkSort.RemoveFilter();
-                            SymlinkSort.Filter = "type='" + types[3] + "' AND style='" + types[0] + "' AND name='" + _path.Replace(Properties.Settings.Default.bouqueteditorpath + "\\Picons", "").Replace("'", "''") + "'";
+                            SymlinkSort.Filter = "type='" + types[3] + "' AND style='" + types[0] + "' AND name='" + _path.Replace(My.MySettings.Default.bouqueteditorpath + "\\Picons", "").Replace("'", "''") + "'";
                             // A link entry already stored under the target name is removed and
                             // symlinks.xml is rewritten, so the copied file takes the place of
                             // that link.
@@ -140,7 +140,7 @@ namespace BouquetEditorSuite
                                 SymlinkSort.RemoveCurrent();
                                 SymlinkSort.EndEdit();
                                 //save symlinks
-                                SymlinkData.WriteXml(Properties.Settings.Default.bouqueteditorpath + "\\Picons\\symlinks.xml");
+                                SymlinkData.WriteXml(My.MySettings.Default.bouqueteditorpath + "\\Picons\\symlinks.xml");
                             }
 
                             // If the linked file itself is missing, the picon is logged as not
@@ -173,7 +173,7 @@ namespace BouquetEditorSuite
                     System.Threading.Thread.Sleep(10);
                 }
                 //write logfile
-                string log = Properties.Settings.Default.bouqueteditorpath + "/Logs/PiconCreateLog.xml";
+                string log = My.MySettings.Default.bouqueteditorpath + "/Logs/PiconCreateLog.xml";
                 // The previous run's log is deleted before the new one is written.
                 if (File.Exists(log)) { File.Delete(log); }
                 Log.WriteXml(log);
@@ -182,7 +182,7 @@ namespace BouquetEditorSuite
             {
                 ErrorLog("CreatePiconError", e.ToString());
                 Interaction.MsgBox(Language.GetString("CreatePiconError"), MsgBoxStyle.Critical, Language.GetString("Error"));
-                string log = Properties.Settings.Default.bouqueteditorpath + "/Logs/PiconCreateLog.xml";
+                string log = My.MySettings.Default.bouqueteditorpath + "/Logs/PiconCreateLog.xml";
                 if (File.Exists(log)) { File.Delete(log); }
                 LogData.WriteXml(log);
             }
@@ -256,13 +256,13 @@ namespace BouquetEditorSuite
                 Log.Clear();
 
                 //open mask and backround
-                Image mask; if (types[4] != "None.png") {mask = OpenImage(Properties.Settings.Default.bouqueteditorpath + "/Templates/" + types[4] + ".png");} else {mask = OpenImage(Properties.Settings.Default.bouqueteditorpath + "/Templates/None.png");}
-                Image back; if (types[6] != "None.png") {back = OpenImage(Properties.Settings.Default.bouqueteditorpath + "/Backgrounds/" + types[6] + ".png");} else {back = OpenImage(Properties.Settings.Default.bouqueteditorpath + "/Backgrounds/None.png");}
+                Image mask; if (types[4] != "None.png") {mask = OpenImage(My.MySettings.Default.bouqueteditorpath + "/Templates/" + types[4] + ".png");} else {mask = OpenImage(My.MySettings.Default.bouqueteditorpath + "/Templates/None.png");}
+                Image back; if (types[6] != "None.png") {back = OpenImage(My.MySettings.Default.bouqueteditorpath + "/Backgrounds/" + types[6] + ".png");} else {back = OpenImage(My.MySettings.Default.bouqueteditorpath + "/Backgrounds/None.png");}
 
 
                 //convert
-                BW_PiconConvert.ReportProgress(0, Directory.GetFiles(Properties.Settings.Default.bouqueteditorpath + "/Picons/" + types[0] + "/" + types[1], "*.png", SearchOption.AllDirectories).Length);
-                string[] files = Directory.GetFiles(Properties.Settings.Default.bouqueteditorpath + "/Picons/" + types[0] + "/" + types[1], "*.png", SearchOption.AllDirectories);
+                BW_PiconConvert.ReportProgress(0, Directory.GetFiles(My.MySettings.Default.bouqueteditorpath + "/Picons/" + types[0] + "/" + types[1], "*.png", SearchOption.AllDirectories).Length);
+                string[] files = Directory.GetFiles(My.MySettings.Default.bouqueteditorpath + "/Picons/" + types[0] + "/" + types[1], "*.png", SearchOption.AllDirectories);
                 for (int i = 0; i < files.Length; i++)
                 {
                     string s = files[i];
@@ -279,7 +279,7 @@ namespace BouquetEditorSuite
                     }
                     else
                     {
-                        imgPhoto = OpenImage(Properties.Settings.Default.bouqueteditorpath + "/Picons/Default Picon.png");
+                        imgPhoto = OpenImage(My.MySettings.Default.bouqueteditorpath + "/Picons/Default Picon.png");
                     }
                     Bitmap img = new Bitmap(rect2.Width, rect2.Height, PixelFormat.Format32bppArgb);
                     Graphics objGraphics = Graphics.FromImage(img);
@@ -384,7 +384,7 @@ namespace BouquetEditorSuite
 
                     //convert png to pngquant
                     Process conv = new Process();
-                    conv.StartInfo.FileName = Application.StartupPath + Properties.Settings.Default.pngquant;
+                    conv.StartInfo.FileName = Application.StartupPath + My.MySettings.Default.pngquant;
                     conv.StartInfo.Arguments = " -force " + quality + " \"" + tmp + "\"";
                     conv.StartInfo.CreateNoWindow = true;
                     conv.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -401,7 +401,7 @@ namespace BouquetEditorSuite
                     if (conv.HasExited)
                     {
                         //make new dir
-                        string output = s.Replace(Properties.Settings.Default.bouqueteditorpath + "/Picons/" + types[0] + "/" + types[1], Properties.Settings.Default.bouqueteditorpath + "/Picons/" + types[2] + "/" + types[3]);
+                        string output = s.Replace(My.MySettings.Default.bouqueteditorpath + "/Picons/" + types[0] + "/" + types[1], My.MySettings.Default.bouqueteditorpath + "/Picons/" + types[2] + "/" + types[3]);
                         if (!Directory.Exists(Path.GetDirectoryName(output))) { Directory.CreateDirectory(Path.GetDirectoryName(output)); }
                         //copy file
                         File.Copy(tmp + "-fs8.png", output, true);
@@ -428,7 +428,7 @@ namespace BouquetEditorSuite
                     progress += 1;
                 }
                 //write log file
-                string logString = Properties.Settings.Default.bouqueteditorpath + "/Logs/PiconConvertLog.xml";
+                string logString = My.MySettings.Default.bouqueteditorpath + "/Logs/PiconConvertLog.xml";
                 if (File.Exists(logString)) { File.Delete(logString); }
                 Log.WriteXml(logString);
             }
@@ -436,7 +436,7 @@ namespace BouquetEditorSuite
             {
                 ErrorLog("ConvertPiconError", e.ToString());
                 Interaction.MsgBox(Language.GetString("ConvertPiconError"), MsgBoxStyle.Critical, Language.GetString("Error"));
-                string log = Properties.Settings.Default.bouqueteditorpath + "/Logs/PiconConvertLog.xml";
+                string log = My.MySettings.Default.bouqueteditorpath + "/Logs/PiconConvertLog.xml";
                 if (File.Exists(log)) { File.Delete(log); }
                 LogData.WriteXml(log);
             }
