@@ -45,7 +45,7 @@ namespace SettingsCleaner
                     string[] directories;
                     // Subfolders are deleted recursively before the file pass, so the file list is
                     // taken afterwards and only holds files still left at the top level.
-                    directories = Directory.GetDirectories(erd + "/Services", "*.*", SearchOption.AllDirectories);
+                    directories = Directory.GetDirectories(erd + "/Services", "*.*", SearchOption.TopDirectoryOnly);
 
                     foreach (var directory in directories)
                     {
@@ -77,16 +77,17 @@ namespace SettingsCleaner
                 //   "C:", "Users", "<user name>", "AppData", "Local", 
                 //   "<company>", "<app>_Url_<hash>",
                 //   "<version>", "user.config"
-                confparts = realconfpath.Split('\\');
+                confparts = realconfpath.Split(Path.DirectorySeparatorChar);
 
                 // Remove last 4:
                 d = String.Empty;
                 // Keeps every part except the last four. For a path split into 9 parts (C:, Users,
                 // user, AppData, Local, company, app_hash, version, user.config), n runs 0..4, so
                 // d becomes "C:\Users\<user>\AppData\Local\". Fewer than 5 parts leaves d empty.
-                for (n = 0; n <= confparts.Length - 5; n++)
+                // Mono leaves the <company> part out of this path, so one part less is cut there.
+                for (n = 0; n <= confparts.Length - (Path.DirectorySeparatorChar == '\\' ? 5 : 4); n++)
                 {
-                    d = d + confparts[n]+@"\";
+                    d = d + confparts[n] + Path.DirectorySeparatorChar;
                 }
 
                 // Delete the "BouquetEditorSuite" folder in the user's local application data folder:
