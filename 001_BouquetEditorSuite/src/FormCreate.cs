@@ -98,21 +98,21 @@ namespace BouquetEditorSuite
 								if (My.MyProject.Forms.FormMain.SymlinkSort.Count == 0)
 								{
 									My.MyProject.Forms.FormMain.SymlinkSort.AddNew();
-									My.MyProject.Forms.FormMain.SymlinkSort.Current["type"] = "Reference";
-									My.MyProject.Forms.FormMain.SymlinkSort.Current["style"] = servicetyperef;
-									My.MyProject.Forms.FormMain.SymlinkSort.Current["path"] = "Windows";
-									My.MyProject.Forms.FormMain.SymlinkSort.Current["name"] = "\\" + links.Replace(My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons\\", "");
-									My.MyProject.Forms.FormMain.SymlinkSort.Current["ref"] = "\\" + referenceorg.Replace(My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons\\", "");
+									((DataRowView)My.MyProject.Forms.FormMain.SymlinkSort.Current)["type"] = "Reference";
+									((DataRowView)My.MyProject.Forms.FormMain.SymlinkSort.Current)["style"] = servicetyperef;
+									((DataRowView)My.MyProject.Forms.FormMain.SymlinkSort.Current)["path"] = "Windows";
+									((DataRowView)My.MyProject.Forms.FormMain.SymlinkSort.Current)["name"] = "\\" + links.Replace(My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons\\", "");
+									((DataRowView)My.MyProject.Forms.FormMain.SymlinkSort.Current)["ref"] = "\\" + referenceorg.Replace(My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons\\", "");
 									My.MyProject.Forms.FormMain.SymlinkSort.EndEdit();
 								}
 								else
 								{
 									// With a match, the first filtered record is renamed to the
 									// new reference and its "ref" is kept unchanged.
-									My.MyProject.Forms.FormMain.SymlinkSort.Current["type"] = "Reference";
-									My.MyProject.Forms.FormMain.SymlinkSort.Current["style"] = servicetyperef;
-									My.MyProject.Forms.FormMain.SymlinkSort.Current["path"] = "Windows";
-									My.MyProject.Forms.FormMain.SymlinkSort.Current["name"] = "\\" + links.Replace(My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons\\", "");
+									((DataRowView)My.MyProject.Forms.FormMain.SymlinkSort.Current)["type"] = "Reference";
+									((DataRowView)My.MyProject.Forms.FormMain.SymlinkSort.Current)["style"] = servicetyperef;
+									((DataRowView)My.MyProject.Forms.FormMain.SymlinkSort.Current)["path"] = "Windows";
+									((DataRowView)My.MyProject.Forms.FormMain.SymlinkSort.Current)["name"] = "\\" + links.Replace(My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons\\", "");
 									My.MyProject.Forms.FormMain.SymlinkSort.EndEdit();
 								}
 							}

@@ -176,15 +176,15 @@ namespace BouquetEditorSuite
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler handler = P_3DReferenceCheck_Click;
+                MouseEventHandler handler = P_3DReferenceCheck_Click;
                 if (_P_3DReferenceCheck!= null)
                 {
-                    _P_3DReferenceCheck.Click -= handler;
+                    _P_3DReferenceCheck.MouseClick -= handler;
                 }
                 _P_3DReferenceCheck= value;
                 if (_P_3DReferenceCheck!= null)
                 {
-                    _P_3DReferenceCheck.Click += handler;
+                    _P_3DReferenceCheck.MouseClick += handler;
                 }
              }
         }
@@ -194,15 +194,15 @@ namespace BouquetEditorSuite
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler handler = P_SDReferenceCheck_Click;
+                MouseEventHandler handler = P_SDReferenceCheck_Click;
                 if (_P_SDReferenceCheck!= null)
                 {
-                    _P_SDReferenceCheck.Click -= handler;
+                    _P_SDReferenceCheck.MouseClick -= handler;
                 }
                 _P_SDReferenceCheck= value;
                 if (_P_SDReferenceCheck!= null)
                 {
-                    _P_SDReferenceCheck.Click += handler;
+                    _P_SDReferenceCheck.MouseClick += handler;
                 }
              }
         }
@@ -212,15 +212,15 @@ namespace BouquetEditorSuite
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler handler = P_HDReferenceCheck_Click;
+                MouseEventHandler handler = P_HDReferenceCheck_Click;
                 if (_P_HDReferenceCheck!= null)
                 {
-                    _P_HDReferenceCheck.Click -= handler;
+                    _P_HDReferenceCheck.MouseClick -= handler;
                 }
                 _P_HDReferenceCheck= value;
                 if (_P_HDReferenceCheck!= null)
                 {
-                    _P_HDReferenceCheck.Click += handler;
+                    _P_HDReferenceCheck.MouseClick += handler;
                 }
              }
         }
@@ -230,15 +230,15 @@ namespace BouquetEditorSuite
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler handler = P_3DNameCheck_Click;
+                MouseEventHandler handler = P_3DNameCheck_Click;
                 if (_P_3DNameCheck!= null)
                 {
-                    _P_3DNameCheck.Click -= handler;
+                    _P_3DNameCheck.MouseClick -= handler;
                 }
                 _P_3DNameCheck= value;
                 if (_P_3DNameCheck!= null)
                 {
-                    _P_3DNameCheck.Click += handler;
+                    _P_3DNameCheck.MouseClick += handler;
                 }
              }
         }
@@ -248,15 +248,15 @@ namespace BouquetEditorSuite
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler handler = P_SDNameCheck_Click;
+                MouseEventHandler handler = P_SDNameCheck_Click;
                 if (_P_SDNameCheck!= null)
                 {
-                    _P_SDNameCheck.Click -= handler;
+                    _P_SDNameCheck.MouseClick -= handler;
                 }
                 _P_SDNameCheck= value;
                 if (_P_SDNameCheck!= null)
                 {
-                    _P_SDNameCheck.Click += handler;
+                    _P_SDNameCheck.MouseClick += handler;
                 }
              }
         }
@@ -266,15 +266,15 @@ namespace BouquetEditorSuite
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler handler = P_HDNameCheck_Click;
+                MouseEventHandler handler = P_HDNameCheck_Click;
                 if (_P_HDNameCheck!= null)
                 {
-                    _P_HDNameCheck.Click -= handler;
+                    _P_HDNameCheck.MouseClick -= handler;
                 }
                 _P_HDNameCheck= value;
                 if (_P_HDNameCheck!= null)
                 {
-                    _P_HDNameCheck.Click += handler;
+                    _P_HDNameCheck.MouseClick += handler;
                 }
              }
         }

@@ -7,31 +7,8 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace BouquetEditorSuite
 {
-    [DesignerGenerated()]
     public partial class FormDetails : Form
     {
-        // The form overrides dispose to clean up the component list.
-        [DebuggerNonUserCode()]
-        protected override void Dispose(bool disposing)
-        {
-
-            {
-                try
-                {
-                    if (disposing && components != null)
-                    {
-                        components.Dispose();
-                    }
-                }
-                finally
-                {
-                    base.Dispose(disposing);
-                }
-            }
-        }
-
-        // Required by the Windows Form Designer
-        private IContainer components;
 
         [AccessedThroughProperty("P_LinkReference")]
         private PictureBox _P_LinkReference;

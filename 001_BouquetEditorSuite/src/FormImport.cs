@@ -182,7 +182,7 @@ namespace BouquetEditorSuite
         }
 
         public void UpdateLanguage() {
-		    this.Language = FormMain.Default.Language;
+		    this.Language = My.MyProject.Forms.FormMain.Language;
 		    this.Text = this.Language.GetString("ImportPicons");
 		    this.CB_PiconStyle.Items.Add(this.Language.GetString("HD"));
 		    this.CB_PiconStyle.Items.Add(this.Language.GetString("SD"));
