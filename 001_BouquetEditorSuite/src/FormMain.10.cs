@@ -17,14 +17,6 @@ using System.Resources;
 			public partial class FormMain : System.Windows.Forms.Form
 			{
 				
-				private static bool IsInsideFolder(string folder, string target)
-				{
-					// The trailing separator keeps a sibling such as "C:\ab" from passing as
-					// inside "C:\a". An empty folder means the current directory, and the
-					// comparison ignores case.
-					string baseFull = Path.GetFullPath(string.IsNullOrEmpty(folder) ? "." : folder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
-					return Path.GetFullPath(target).StartsWith(baseFull, StringComparison.OrdinalIgnoreCase);
-				}
 				public void GetFiles(BytesRoad.Net.Ftp.FtpItem file)
 				{
 					try

@@ -125,7 +125,7 @@ namespace BouquetEditorSuite
                             this.imagepath = Conversions.ToString(Operators.ConcatenateObject(MySettingsProperty.Settings.bouqueteditorpath, "\\Picons\\" + types[0] + "\\" + types[1] + "\\"));
                             // Entries whose name resolves outside the type folder, for example one
                             // containing "..\", are skipped without a progress report or log row.
-                            if (!IsInsideFolder(this.imagepath, name))
+                            if (!IsInsideFolder(this.imagepath, this.imagepath + name))
                             {
                                 continue;
                             }
@@ -290,22 +290,6 @@ namespace BouquetEditorSuite
             }
         }
 
-        /// <summary>
-        /// Returns true only when base plus name still resolves to a path under the base folder.
-        /// </summary>
-        private static bool IsInsideFolder(string baseFolder, string relativeName)
-        {
-            string root = Path.GetFullPath(baseFolder);
-            // The trailing separator stops a sibling such as "C:\Picons\AB" from passing as inside
-            // "C:\Picons\A" by prefix alone.
-            if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
-            {
-                root += Path.DirectorySeparatorChar;
-            }
-            string target = Path.GetFullPath(baseFolder + relativeName);
-            // The comparison ignores case to match Windows path semantics.
-            return target.StartsWith(root, StringComparison.OrdinalIgnoreCase);
-        }
 
         /// <summary>
         /// The argument list holds the style folder at [0], "Name" or "Reference" at [1], and the

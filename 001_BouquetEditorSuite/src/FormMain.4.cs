@@ -17,25 +17,12 @@ using System.Windows.Forms;
 using System.Xml.XPath;
 namespace BouquetEditorSuite
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class FormMain : System.Windows.Forms.Form
     {
-        private List<string> Filter;
         public byte[] NoPicon;
-        public ResourceManager Language;
-        private DataSet ExportData;
         public BindingSource ChannelSort;
-        public BindingSource SymlinkSort;
         public string BouquetFileName;
         public int BouquetFileIndex;
-        internal virtual DataGridView ViewService { get; set; }
-        internal virtual ComboBox C_SatelliteFilter { get; set; }
-        internal virtual ComboBox C_ProviderFilter { get; set; }
-        internal virtual ToolStripStatusLabel ST_Channels { get; set; }
-        internal virtual ToolStripStatusLabel ST_Provider { get; set; }
-        internal virtual ToolStripStatusLabel ST_Satellites { get; set; }
-        internal virtual DataGridView ViewBouquet { get; set; }
-        internal virtual DataSet ChannelData { get; set; }
         internal virtual System.ComponentModel.BackgroundWorker BW_BouquetIndex { get; set; }
         internal virtual ToolStripStatusLabel B_Channels { get; set; }
         public void ReCheckBouquetPicon()

@@ -5,7 +5,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace BouquetEditorSuite
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class FormMain : global::System.Windows.Forms.Form
     {
 

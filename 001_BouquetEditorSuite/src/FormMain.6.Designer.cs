@@ -5,13 +5,8 @@ using System.Windows.Forms;
 
 namespace BouquetEditorSuite
 {
-    [DesignerGenerated()]
     public partial class FormMain : Form
     {
-        internal virtual ToolStripSplitButton TS_ProfileSelect { get; set; }
-
-        internal virtual DataSet ChannelData { get; set; }
-
         internal virtual BackgroundWorker BW_SaveFiles { get; set; }
 
         internal virtual BackgroundWorker BW_SymlinkCheck { get; set; }

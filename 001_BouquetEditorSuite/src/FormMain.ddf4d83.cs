@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Resources;
 namespace BouquetEditorSuite
 {
-	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	public partial class FormMain : Form
 	{
 
