@@ -23,7 +23,7 @@ namespace BouquetEditorSuite.Tests
             File.WriteAllText(Path.Combine(data, "Services", "E2", "nested", "lamedb"), "x");
             File.WriteAllText(Path.Combine(settings, "user.config"), "<x/>");
 
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SettingsCleaner.exe") + "\"")
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Path.GetDirectoryName(typeof(SettingsCleanerTests).Assembly.Location), "SettingsCleaner.exe") + "\"")
             { UseShellExecute = false };
             start.EnvironmentVariables["HOME"] = home;
             start.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(home, ".local", "share");

@@ -112,7 +112,8 @@ namespace BouquetEditorSuite
             "frequence,symbolrate,polarisation,fec,inversion,modulation,rolloff,pilot,system,keep,hide,pmt,videopid," +
             "audiopid,teletextpid,pcrpid,ac3pid,bitstreamdelay,pcmdelay,decryption,other";
         private const string TransponderColumns = "tunertype,namespace,transponderid,networkid,frequence,symbolrate," +
-            "polarisation,fec,orbitalposition,inversion,flags,system,modulation,rolloff,pilot";
+            "polarisation,fec,orbitalposition,inversion,flags,system,modulation,rolloff,pilot," +
+            "bandwidth,coderatehp,coderatelp,transmissionmode,guardinterval,hierarchy";
         // "flags" is column 2: CheckPicons reads it by position.
         private const string BouquetColumns = "filename,name,flags,channelname,servicetype,serviceid,transponderid," +
             "networkid,namespace,serviceindex,orbitalposition,piconexist,piconfile,alternativ";
@@ -239,7 +240,7 @@ namespace BouquetEditorSuite
             BW_PiconConvert = Worker(BW_PiconConvert_DoWork, BW_PiconConvert_ProgressChanged, BW_PiconConvert_RunWorkerCompleted);
             BW_PiconImport = Worker(BW_PiconImport_DoWork, BW_PiconImport_ProgressChanged, BW_PiconImport_RunWorkerCompleted);
             BW_PiconUpload = Worker(BW_PiconUpload_DoWork, BW_PiconUpload_ProgressChanged, BW_PiconUpload_RunWorkerCompleted);
-            BW_PiconExport = Worker(null, null, null);
+            BW_PiconExport = Worker(BW_PiconExport_DoWork, BW_PiconExport_ProgressChanged, BW_PiconExport_RunWorkerCompleted);
             BW_DeleteBouquet = Worker(null, null, null);
             TI_FadeIn = new System.Windows.Forms.Timer(components);
             TI_FadeOut = new System.Windows.Forms.Timer(components);
@@ -514,6 +515,8 @@ namespace BouquetEditorSuite
             LB_SatFilter.Location = new Point(6, 49);
             LB_SatFilter.Name = "LB_SatFilter";
             C_SatelliteFilter.DropDownStyle = ComboBoxStyle.DropDownList;
+            // Item 0 of each filter box stands for "all".
+            C_SatelliteFilter.Items.Add("");
             C_SatelliteFilter.Location = new Point(90, 46);
             C_SatelliteFilter.Name = "C_SatelliteFilter";
             C_SatelliteFilter.Size = new Size(150, 21);
@@ -521,6 +524,7 @@ namespace BouquetEditorSuite
             LB_ProviderFilter.Location = new Point(250, 49);
             LB_ProviderFilter.Name = "LB_ProviderFilter";
             C_ProviderFilter.DropDownStyle = ComboBoxStyle.DropDownList;
+            C_ProviderFilter.Items.Add("");
             C_ProviderFilter.Location = new Point(340, 46);
             C_ProviderFilter.Name = "C_ProviderFilter";
             C_ProviderFilter.Size = new Size(180, 21);
@@ -536,6 +540,9 @@ namespace BouquetEditorSuite
             CB_NewChannels.AutoSize = true;
             CB_NewChannels.Location = new Point(510, 21);
             CB_NewChannels.Name = "CB_NewChannels";
+            CB_FTA.CheckedChanged += CB_PiconFilter_CheckedChanged;
+            CB_InBouquet.CheckedChanged += CB_PiconFilter_CheckedChanged;
+            CB_NewChannels.CheckedChanged += CB_PiconFilter_CheckedChanged;
             GB_Filter.Controls.AddRange(new Control[] {
                 LB_NameFilter, TB_NameFilter, LB_TypeFilter, TB_TypeFilter, LB_SatFilter, C_SatelliteFilter,
                 LB_ProviderFilter, C_ProviderFilter, CB_PiconFilter, CB_FTA, CB_InBouquet, CB_NewChannels });
