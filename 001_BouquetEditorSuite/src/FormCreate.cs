@@ -132,7 +132,7 @@ namespace BouquetEditorSuite
 						// Clearing and resetting DataSource forces the grid to rebind and show the
 						// changed type.
 						My.MyProject.Forms.FormMain.ViewBouquet.DataSource = null;
-						My.MyProject.Forms.FormMain.ViewBouquet.DataSource = My.MyProject.Forms.FormMain.ChannelData.Tables["bouquet"];
+						My.MyProject.Forms.FormMain.ViewBouquet.DataSource = My.MyProject.Forms.FormMain.BouquetSort;
 					}
 					// This runs even when the type was left unchanged.
 					My.MyProject.Forms.FormMain.ReCheckBouquetPicon();

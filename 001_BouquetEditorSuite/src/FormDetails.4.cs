@@ -48,8 +48,8 @@ namespace BouquetEditorSuite
                 TB_VideoPid.Text = Conversions.ToString(MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_VideoPID"].Value);
                 TB_AudioPid.Text = Conversions.ToString(MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_AudioPID"].Value);
                 TB_TeletextPid.Text = Conversions.ToString(MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_TeletextPID"].Value);
-                TB_PCRPid.Text = Conversions.ToString(MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_PCRPID"].Value);
-                TB_AC3Pid.Text = Conversions.ToString(MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_AC3PID"].Value);
+                TB_PCRPid.Text = Conversions.ToString(MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_PcrPID"].Value);
+                TB_AC3Pid.Text = Conversions.ToString(MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_Ac3PID"].Value);
                 TB_BitstreamDelay.Text = Conversions.ToString(MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_BitstreamDelay"].Value);
                 TB_PCMDelay.Text = Conversions.ToString(MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_PCMDelay"].Value);
                 // The only item is the row's own tuner type, and the tuner branches further down
@@ -193,7 +193,7 @@ namespace BouquetEditorSuite
                     else if (string.Compare(polarisationText, "R", false) == 0)
                         polarisation = "3";
 
-                    string fec = Conversions.ToString(MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_FEC"].Value);
+                    string fec = Conversions.ToString(MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_Fec"].Value);
                     string fecText = fec;
                     // Maps Auto→0, 1/2→1, 2/3→2, 3/4→3, 5/6→4, 7/8→5, 8/9→6, 3/5→7, 4/5→8, 9/10→9,
                     // None→15. Anything unmatched becomes 0.
@@ -301,7 +301,7 @@ namespace BouquetEditorSuite
                     else
                         modulation = "0";
 
-                    string rollOff = MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_RollOff"].Value.ToString();
+                    string rollOff = MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_Rolloff"].Value.ToString();
                     string rollOffText = rollOff;
                     // The match is on exact text, so "0.20" gives 2 but "0.2" falls to the default
                     // 0.
@@ -337,7 +337,7 @@ namespace BouquetEditorSuite
                     else
                         inversion = "2";
 
-                    string fec = MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_FEC"].Value.ToString();
+                    string fec = MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_Fec"].Value.ToString();
                     string fecText = fec;
                     if (string.Compare(fecText, Language.GetString("Auto"), false) == 0)
                         fec = "0";
@@ -397,7 +397,7 @@ namespace BouquetEditorSuite
                 {
                     // Cable has a shorter FEC table than satellite. 3/5, 4/5 and 9/10 fall to the
                     // default 0 here.
-                    string fec = MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_FEC"].Value.ToString();
+                    string fec = MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_Fec"].Value.ToString();
                     string fecText = fec;
                     if (string.Compare(fecText, Language.GetString("Auto"), false) == 0)
                         fec = "0";

@@ -204,6 +204,7 @@ namespace BouquetEditorSuite
 						var EPGinfo = new System.Xml.XmlDocument();
 						EPGinfo.XmlResolver = null;
 						EPGinfo.LoadXml(reader.ReadToEnd());
+						reader.Close();
 						string Picon;
 						if (Operators.CompareString(MySettingsProperty.Settings.mainpicontype, "Name", false) == 0)
 						{
@@ -265,6 +266,7 @@ namespace BouquetEditorSuite
 							dataStream = request.GetResponse().GetResponseStream();
 							reader = new StreamReader(dataStream, System.Text.Encoding.UTF8);
 							EPGinfo.LoadXml(reader.ReadToEnd());
+							reader.Close();
 							NextDuration = Conversions.ToInteger(EPGinfo.GetElementsByTagName("e2eventduration").Item(0).InnerText);
 							NextRemain = Conversions.ToInteger(EPGinfo.GetElementsByTagName("e2eventduration").Item(0).InnerText);
 							NextTimeStamp = Conversions.ToInteger(EPGinfo.GetElementsByTagName("e2eventstart").Item(0).InnerText);

@@ -111,6 +111,7 @@ namespace BouquetEditorSuite
                     GetTransponder(W_DownloadData.Document);
                     GetData();
                 }
+                SaveFile();
             }
             catch (Exception ex)
             {
@@ -119,6 +120,7 @@ namespace BouquetEditorSuite
                 Interaction.MsgBox(Language.GetString("KOSDataDownloadError"), MsgBoxStyle.Critical, Language.GetString("Error"));
                 ErrorLog("KOSDataDownloadError", ex1.Message);
                 ClearFile();
+                My.MyProject.Forms.FormProgress.Close();
                 ProjectData.ClearProjectError();
             }
         }

@@ -238,10 +238,12 @@ namespace BouquetEditorSuite
             BW_PiconCheck = Worker(BW_PiconCheck_DoWork, BW_PiconCheck_ProgressChanged, BW_PiconCheck_RunWorkerCompleted);
             BW_PiconCreate = Worker(BW_PiconCreate_DoWork, BW_PiconCreate_ProgressChanged, BW_PiconCreate_RunWorkerCompleted);
             BW_PiconConvert = Worker(BW_PiconConvert_DoWork, BW_PiconConvert_ProgressChanged, BW_PiconConvert_RunWorkerCompleted);
+            BW_AirVideo = Worker(BW_AirVideo_DoWork, BW_AirVideo_ProgressChanged, BW_AirVideo_RunWorkerCompleted);
             BW_PiconImport = Worker(BW_PiconImport_DoWork, BW_PiconImport_ProgressChanged, BW_PiconImport_RunWorkerCompleted);
             BW_PiconUpload = Worker(BW_PiconUpload_DoWork, BW_PiconUpload_ProgressChanged, BW_PiconUpload_RunWorkerCompleted);
             BW_PiconExport = Worker(BW_PiconExport_DoWork, BW_PiconExport_ProgressChanged, BW_PiconExport_RunWorkerCompleted);
-            BW_DeleteBouquet = Worker(null, null, null);
+            BW_UnusedPicons = Worker(BW_UnusedPicons_DoWork, BW_UnusedPicons_ProgressChanged, BW_UnusedPicons_RunWorkerCompleted);
+            BW_DeleteBouquet = Worker(BW_DeleteBouquet_DoWork, null, BW_DeleteBouquet_RunWorkerCompleted);
             TI_FadeIn = new System.Windows.Forms.Timer(components);
             TI_FadeOut = new System.Windows.Forms.Timer(components);
             F_Open = new OpenFileDialog();
@@ -301,6 +303,7 @@ namespace BouquetEditorSuite
 
             // Toolbar items
             TS_OpenFile = new ToolStripSplitButton { Name = "TS_OpenFile", Text = "TS_OpenFile" };
+            TS_OpenFile.ButtonClick += MI_OpenFileLocal_Click;
             TS_OpenFileLocal = Item("TS_OpenFileLocal");
             TS_SaveFile = new ToolStripButton { Name = "TS_SaveFile", Text = "TS_SaveFile" };
             TS_SaveAs = new ToolStripSplitButton { Name = "TS_SaveAs", Text = "TS_SaveAs" };
@@ -454,6 +457,7 @@ namespace BouquetEditorSuite
                 new ToolStripSeparator(), MI_BouquetZap, MI_BouquetStream, new ToolStripSeparator(),
                 MI_CreateRefresh, MI_SortRefresh, MI_DoubleDeleteRefresh, MI_DeleteRefresh });
             CM_Bouquet.Name = "CM_Bouquet";
+            CM_Bouquet.Opening += CM_Bouquet_Opening;
 
             // CM_BouquetList
             MI_NewBouquet.DropDownItems.AddRange(new ToolStripItem[] {
@@ -643,6 +647,14 @@ namespace BouquetEditorSuite
             MI_DeleteRefresh.Click += MI_DeleteRefresh_Click;
             Mi_CreateSettings.Click += MI_CreateSettings_Click;
             TS_CreateSettings.Click += MI_CreateSettings_Click;
+            MI_ImportData.Click += MI_CreateSettings_Click;
+            TS_ImportData.Click += MI_CreateSettings_Click;
+            TS_KingOfSat.ButtonClick += TS_KingOfSat_ButtonClick;
+            TS_AirVideo.ButtonClick += TS_AirVideo_ButtonClick;
+            MI_AirVideoExport.Click += MI_AirVideoExport_Click;
+            TS_AirVideoExport.Click += MI_AirVideoExport_Click;
+            MI_AirVideoDelete.Click += MI_AirVideoDelete_Click;
+            TS_AirVideoDelete.Click += MI_AirVideoDelete_Click;
             MI_CategoryBouquet.Click += MI_CategoryBouquet_Click;
             MI_CountryBouquet.Click += MI_CountryBouquet_Click;
             MI_ProviderBouquet.Click += MI_ProviderBouquet_Click;
@@ -650,6 +662,53 @@ namespace BouquetEditorSuite
             MI_NewChannelBoquet.Click += MI_NewChannelBoquet_Click;
             MI_AlternativCreate.Click += MI_AlternativCreate_Click;
             MI_AlternativeDelete.Click += MI_AlternativeDelete_Click;
+            MI_ServicePiconViewer.Click += MI_ServicePiconViewer_Click;
+            MI_ServicePiconUpload.Click += MI_ServicePiconUpload_Click;
+            MI_ServicePiconDelete.Click += MI_ServicePiconDelete_Click;
+            MI_BouquetPiconViewer.Click += MI_BouquetPiconViewer_Click;
+            MI_BouquetUploadPicons.Click += MI_BouquetUploadPicons_Click;
+            MI_BouquetDeletePicons.Click += MI_BouquetDeletePicons_Click;
+            TS_ClearPicons.ButtonClick += TS_SplitButton_ButtonClick;
+            TS_ImportPicons.ButtonClick += TS_SplitButton_ButtonClick;
+            TS_ExportPicons.ButtonClick += TS_SplitButton_ButtonClick;
+            // Context menus of ViewService, ViewBouquetList and ViewBouquet
+            MI_EditService.Click += MI_EditService_Click;
+            MI_DeleteService.Click += MI_DeleteService_Click;
+            MI_ServiceBouquet.Click += MI_ServiceBouquet_Click;
+            MI_ChangeCategory.SelectedIndexChanged += MI_ChangeCategory_SelectedIndexChanged;
+            MI_ChangeLanguage.SelectedIndexChanged += MI_ChangeLanguage_SelectedIndexChanged;
+            MI_NewChannel.Click += MI_NewChannel_Click;
+            MI_NotUpdateChannel.Click += MI_NotUpdateChannel_Click;
+            MI_HideChannels.Click += MI_HideChannels_Click;
+            MI_EncryptedChannel.Click += MI_EncryptedChannel_Click;
+            MI_NewBouquet.Click += MI_NewBouquet_Click;
+            MI_EmptyBouquet.Click += MI_EmptyBouquet_Click;
+            MI_RenameBouquet.Click += MI_RenameBouquet_Click;
+            MI_DeleteBouquet.Click += MI_DeleteBouquet_Click;
+            MI_SortBouquets.Click += MI_SortBouquets_Click;
+            MI_RemoveEmptyBouquets.Click += MI_RemoveEmptyBouquets_Click;
+            MI_ExpandAll.Click += MI_ExpandAll_Click;
+            MI_CollapseAll.Click += MI_CollapseAll_Click;
+            MI_SetMarker.Click += MI_SetMarker_Click;
+            MI_RenameChannel.Click += MI_RenameChannel_Click;
+            MI_DeleteChannel.Click += MI_DeleteChannel_Click;
+            MI_CutChannel.Click += MI_CutChannel_Click;
+            MI_CopyChannel.Click += MI_CopyChannel_Click;
+            MI_PasteChannel.Click += MI_PasteChannel_Click;
+            MI_ChangeServiceType.Click += MI_ChangeServiceType_Click;
+            MI_ResetChannel.Click += MI_ResetChannel_Click;
+            MI_Restart.Click += MI_Restart_Click;
+            TS_Restart.Click += MI_Restart_Click;
+            MI_GuiRestart.Click += MI_GuiRestart_Click;
+            TS_GUIRestart.Click += MI_GuiRestart_Click;
+            MI_Standby.Click += MI_Standby_Click;
+            TS_Standby.Click += MI_Standby_Click;
+            MI_DeepStandby.Click += MI_DeepStandby_Click;
+            TS_DeepStandby.Click += MI_DeepStandby_Click;
+            MI_ServiceZapChannel.Click += MI_ServiceZapChannel_Click;
+            MI_BouquetZap.Click += MI_BouquetZap_Click;
+            MI_ServiceStream.Click += MI_ServiceStream_Click;
+            MI_BouquetStream.Click += MI_BouquetStream_Click;
 
             // FormMain
             AutoScaleDimensions = new SizeF(6F, 13F);

@@ -76,9 +76,14 @@ namespace BouquetEditorSuite
 
         private void FormMain_Load(object sender, EventArgs e)
         {
+            // FormSplash has read it: a restart from the options skips the splash once.
+            MySettingsProperty.Settings.restart = false;
             string path = MySettingsProperty.Settings.bouqueteditorpath;
             foreach (string dir in new[] { "\\Logs", "\\Services", "\\Templates", "\\Backgrounds" })
                 Directory.CreateDirectory(path + dir);
+            // The shipped info bar skins go into the data folder, where the stream overlays read them.
+            if (!Directory.Exists(path + "\\Skins") && Directory.Exists(Application.StartupPath + "\\Skins"))
+                Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(Application.StartupPath + "\\Skins", path + "\\Skins");
             foreach (string style in new[] { "HD", "SD", "3D" })
                 foreach (string type in new[] { "Name", "Reference" })
                     Directory.CreateDirectory(path + "\\Picons\\" + style + "\\" + type);
@@ -132,7 +137,7 @@ namespace BouquetEditorSuite
         {
             if (Start.CommandStart)
                 MySettingsProperty.Settings.lastsourcefile = Start.CommandFile;
-            if (File.Exists(MySettingsProperty.Settings.lastsourcefile))
+            if ((Start.CommandStart || MySettingsProperty.Settings.autoload) && File.Exists(MySettingsProperty.Settings.lastsourcefile))
                 LoadList(MySettingsProperty.Settings.lastsourcefile);
         }
 
@@ -169,19 +174,6 @@ namespace BouquetEditorSuite
             MI_EditOptions_Click(sender, e);
         }
 
-        // Options import, export and delete: no code for these jobs exists yet.
-        private void MI_ImportOptions_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void MI_ExportOptions_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void MI_DeleteOptions_Click(object sender, EventArgs e)
-        {
-        }
-
         // ================================================================
         // Tray
         // ================================================================
@@ -190,10 +182,12 @@ namespace BouquetEditorSuite
         {
             if (Visible)
             {
+                CM_Show.Text = Language.GetString("Show");
                 TI_FadeOut.Enabled = true;
             }
             else
             {
+                CM_Show.Text = Language.GetString("Hide");
                 Opacity = 0;
                 Show();
                 TI_FadeIn.Enabled = true;
@@ -203,10 +197,6 @@ namespace BouquetEditorSuite
         private void NI_Tray_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             CM_Show_Click(sender, e);
-        }
-
-        private void NI_Tray_MouseClick(object sender, MouseEventArgs e)
-        {
         }
 
         private void TI_FadeIn_Tick(object sender, EventArgs e)
@@ -294,14 +284,17 @@ namespace BouquetEditorSuite
             SetStatus();
         }
 
+        // The name filter works while typing with the channelfilter option, else on leaving the box.
         private void TB_NameFilter_TextChanged(object sender, EventArgs e)
         {
-            SetFilter();
+            if (MySettingsProperty.Settings.channelfilter)
+                SetFilter();
         }
 
         private void TB_NameFilter_LostFocus(object sender, EventArgs e)
         {
-            SetFilter();
+            if (!MySettingsProperty.Settings.channelfilter)
+                SetFilter();
         }
 
         private void TB_TypeFilter_LostFocus(object sender, EventArgs e)
@@ -512,22 +505,6 @@ namespace BouquetEditorSuite
             MyProject.Forms.FormProgress.Close();
         }
 
-        // Reading receiver settings files into ChannelData (the driver of ParseServiceFile,
-        // ParseBonquetIndexFile, ParseBonquetFile, ParseTimersFile and ParseAlternativeFile) is not
-        // written yet.
-        private void BW_ParseFiles_DoWork(object sender, DoWorkEventArgs e)
-        {
-        }
-
-        private void BW_ParseFiles_ProgressChanged(object sender, ProgressChangedEventArgs e)
-        {
-        }
-
-        private void BW_ParseFiles_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-        {
-            MyProject.Forms.FormProgress.Close();
-        }
-
         private void MI_OpenFileLocal_Click(object sender, EventArgs e)
         {
             if (F_Open.ShowDialog() != DialogResult.OK)
@@ -537,16 +514,12 @@ namespace BouquetEditorSuite
                 LoadList(F_Open.FileName);
                 return;
             }
-            MySettingsProperty.Settings.lastservicefile = F_Open.FileName;
-            ClearFile();
-            BW_ParseFiles.RunWorkerAsync(F_Open.FileName);
-            MyProject.Forms.FormProgress.ProgressType = "ParseFile";
-            MyProject.Forms.FormProgress.ShowDialog();
+            OpenSettings(Path.GetDirectoryName(F_Open.FileName), false);
         }
 
         private void MI_SaveFile_Click(object sender, EventArgs e)
         {
-            if (Operators.CompareString(MySettingsProperty.Settings.lastsourcefile, "", false) == 0)
+            if (Operators.CompareString(Strings.Trim(MySettingsProperty.Settings.lastsourcefile), "", false) == 0)
             {
                 if (F_Save.ShowDialog() != DialogResult.OK)
                     return;
@@ -585,22 +558,20 @@ namespace BouquetEditorSuite
         {
             // Files for the receiver are written to Services\<list name>\, where SaveTimer keeps
             // timers.xml.
-            SaveFiles(MySettingsProperty.Settings.bouqueteditorpath + "\\Services\\" + Path.GetFileNameWithoutExtension(MySettingsProperty.Settings.lastsourcefile) + "\\", true);
+            // A list without a file uses the profile's name. Only the files of this save go up:
+            // earlier ones (a download's satellites.xml, removed bouquets) are cleared first.
+            string name = Path.GetFileNameWithoutExtension(Strings.Trim(MySettingsProperty.Settings.lastsourcefile));
+            string dir = MySettingsProperty.Settings.bouqueteditorpath + "\\Services\\" + (name != "" ? name : ProfilName) + "\\";
+            if (Directory.Exists(dir))
+                foreach (string file in Directory.GetFiles(dir))
+                    File.Delete(file);
+            SaveFiles(dir, true);
         }
 
         private void MI_SaveAsBox_Click(object sender, EventArgs e)
         {
             SelectProfil(((ToolStripItem)sender).Text);
             TS_FilesUpload_Click(sender, e);
-        }
-
-        // Downloading the receiver's settings over FTP and parsing them is not written yet.
-        private void MI_OpenFileBox_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void TS_FilesDownload_Click(object sender, EventArgs e)
-        {
         }
 
         private void SelectProfil(string profil)
@@ -712,6 +683,7 @@ namespace BouquetEditorSuite
                     ftp.PutFile(timeout, target + name, file);
                 }
                 ftp.Disconnect(timeout);
+                ReloadAfterUpload();
             }
             catch (Exception ex)
             {
@@ -809,46 +781,30 @@ namespace BouquetEditorSuite
         private void MI_CheckPicons_Click(object sender, EventArgs e)
         {
             MyProject.Forms.FormCheck.ProgressType = "CheckPicons";
-            if (MyProject.Forms.FormCheck.ShowDialog() == DialogResult.OK)
+            if (ShowChoice(MyProject.Forms.FormCheck))
             {
                 BindCheckSorts();
                 RunPiconJob(BW_PiconCheck, new List<string>(MyProject.Forms.FormCheck.TypeList), "PiconCheck");
+                CheckPicon();
             }
         }
 
         private void MI_CreatePicons_Click(object sender, EventArgs e)
         {
-            if (MyProject.Forms.FormSelect.ShowDialog() == DialogResult.OK)
+            if (ShowChoice(MyProject.Forms.FormSelect))
                 RunPiconJob(BW_PiconCreate, new List<string>(MyProject.Forms.FormSelect.TypeList), "PiconCreate");
         }
 
         private void MI_ConvertPicons_Click(object sender, EventArgs e)
         {
-            if (MyProject.Forms.FormConvert.ShowDialog() == DialogResult.OK)
+            if (ShowChoice(MyProject.Forms.FormConvert))
                 RunPiconJob(BW_PiconConvert, new List<string>(MyProject.Forms.FormConvert.TypeList), "PiconConvert");
-        }
-
-        // Unused picons (check, restore, delete) and the local picon export have no code yet.
-        private void MI_CheckUnusedPicons_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void MI_RestoreUnusedPicons_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void MI_DeleteUnusedPicons_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void MI_ExportLocalPicons_Click(object sender, EventArgs e)
-        {
         }
 
         private void MI_ImportLocalPicons_Click(object sender, EventArgs e)
         {
             // The import list is style, Name or Reference, "Local" and the source folder.
-            if (MyProject.Forms.FormImport.ShowDialog() == DialogResult.OK && F_Import.ShowDialog() == DialogResult.OK)
+            if (ShowChoice(MyProject.Forms.FormImport) && F_Import.ShowDialog() == DialogResult.OK)
             {
                 List<string> types = new List<string>(MyProject.Forms.FormImport.TypeList) { "Local", F_Import.SelectedPath };
                 ExportData = ChannelData.Copy();
@@ -860,7 +816,7 @@ namespace BouquetEditorSuite
         {
             string profil = ((ToolStripItem)sender).Text;
             SelectProfil(profil);
-            if (MyProject.Forms.FormImport.ShowDialog() == DialogResult.OK)
+            if (ShowChoice(MyProject.Forms.FormImport))
             {
                 List<string> types = new List<string>(MyProject.Forms.FormImport.TypeList) { profil };
                 PiconStyle = types[0];
@@ -873,7 +829,7 @@ namespace BouquetEditorSuite
         {
             SelectProfil(((ToolStripItem)sender).Text);
             MyProject.Forms.FormCheck.ProgressType = "ExportPicons";
-            if (MyProject.Forms.FormCheck.ShowDialog() == DialogResult.OK)
+            if (ShowChoice(MyProject.Forms.FormCheck))
             {
                 BindCheckSorts();
                 RunPiconJob(BW_PiconExport, new List<string>(MyProject.Forms.FormCheck.TypeList), "ExportBoxPicons");
@@ -882,7 +838,11 @@ namespace BouquetEditorSuite
 
         private void BW_PiconExport_DoWork(object sender, DoWorkEventArgs e)
         {
-            PiconExportBox((List<string>)e.Argument);
+            // A fourth entry is the folder of a local export (MI_ExportLocalPicons_Click).
+            if (((List<string>)e.Argument).Count > 3)
+                PiconExportLocal((List<string>)e.Argument);
+            else
+                PiconExportBox((List<string>)e.Argument);
         }
 
         private void BW_PiconExport_ProgressChanged(object sender, ProgressChangedEventArgs e)

@@ -125,7 +125,7 @@ namespace BouquetEditorSuite
                         if (SymlinkSort.Count == 1)
                         {
                             //make real path
-                            string piconpath = My.MySettings.Default.bouqueteditorpath + "/picons" + ((DataRowView)SymlinkSort[0])["ref"];
+                            string piconpath = My.MySettings.Default.bouqueteditorpath + "\\Picons" + ((DataRowView)SymlinkSort[0])["ref"];
 
                             //check if symlink exists
                             SymlinkSort.RemoveFilter();

@@ -566,7 +566,7 @@ namespace BouquetEditorSuite
 		private void B_Videolist_Click(object sender, EventArgs e)
 		{
 			F_Save.Title = BouquetEditorSuite.My.MyProject.Forms.FormMain.Language.GetString("ChooseAirVideoChannelFile");
-			F_Save.InitialDirectory = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(38);
+			F_Save.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
 			F_Save.Filter = BouquetEditorSuite.My.MyProject.Forms.FormMain.Language.GetString("AirVideoFile") + "|channels.ini";
 			F_Save.FilterIndex = 0;
 			F_Save.FileName = "channels.ini";

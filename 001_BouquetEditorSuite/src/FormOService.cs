@@ -60,7 +60,7 @@ namespace BouquetEditorSuite
 
         private void CB_Service_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (Operators.ConditionalCompareObjectNotEqual(CB_Service.SelectedItem, MySettingsProperty.Settings.mainpicontype, false))
+            if (Operators.ConditionalCompareObjectNotEqual(CB_Service.SelectedItem, MySettingsProperty.Settings.mainservice, false))
             {
                 MyProject.Forms.FormOptions.Restart = true;
             }

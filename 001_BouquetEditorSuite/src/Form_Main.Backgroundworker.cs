@@ -534,6 +534,10 @@ namespace BouquetEditorSuite
 					Telnet.Disconnect(false);
 				}
 				TelnetLog.Close();
+				string logpath = BouquetEditorSuite.My.MySettingsProperty.Settings.bouqueteditorpath + "/Logs/ExportBoxPiconsLog.xml";
+				if (System.IO.File.Exists(logpath))
+					System.IO.File.Delete(logpath);
+				LogData.WriteXml(logpath);
 			}
 			catch (Exception ex)
 			{

@@ -8,7 +8,12 @@
 # Port 0 picks a free port; the chosen ports are printed as "ftp PORT telnet PORT" on stdout.
 # Links made with "ln -s /abs/target" point to DIR/abs/target on the host, so FTP and the host
 # follow them inside DIR; the FTP listing shows them as "name -> /abs/target" as on the box.
-import argparse, logging, os, posixpath, shlex, shutil, socketserver, sys, threading, time
+# With --http-port it also serves the box's web interface (power state, zap, list reload, EPG now/next
+# from epg.xml beside this file, subservices, E1 cgi-bin) and, on --stream-port (8001), a short
+# MPEG-TS clip made with Debian's ffmpeg. GET /state lists the stand-in's state as "key value" lines.
+import argparse, http.server, logging, os, posixpath, shlex, shutil, socketserver, subprocess, sys, threading, time
+import urllib.parse, xml.etree.ElementTree as ET
+from xml.sax.saxutils import escape
 from pyftpdlib.authorizers import DummyAuthorizer
 from pyftpdlib.filesystems import AbstractedFS
 from pyftpdlib.handlers import FTPHandler
@@ -143,6 +148,124 @@ class Telnet(socketserver.BaseRequestHandler):
         return out
 
 
+STATE = {"standby": "false", "power": "", "service": "", "reloads": "0"}
+POWER = {"0": "togglestandby", "1": "deepstandby", "2": "reboot", "3": "guirestart", "4": "wakeup", "5": "standby"}
+E1 = {"standby": "5", "wakeup": "4", "shutdown": "1", "reboot": "2", "restart": "3"}
+EPG, CLIP, STARTED = {}, None, int(time.time()) // 3600 * 3600
+
+
+def load_epg():
+    """epg.xml: <epg><service ref=".." name=".."><event title=".." duration="s" description=".."/>..
+    The events of each service follow each other from the full hour the stand-in started in."""
+    for svc in ET.parse(os.path.join(os.path.dirname(os.path.abspath(__file__)), "epg.xml")).getroot():
+        start, events = STARTED, []
+        for ev in svc:
+            events.append(dict(ev.attrib, start=start))
+            start += int(ev.get("duration"))
+        EPG[svc.get("ref").upper().rstrip(":")] = (svc.get("name"), events)
+    STATE["service"] = next(iter(EPG))
+
+
+def simple(ok, text):
+    return "<e2simplexmlresult><e2state>%s</e2state><e2statetext>%s</e2statetext></e2simplexmlresult>" % (ok, escape(text))
+
+
+def epg_event(ref, nxt):
+    name, events = EPG.get(ref.upper().rstrip(":"), (None, []))
+    now = int(time.time())
+    cur = [i for i, e in enumerate(events) if e["start"] <= now < e["start"] + int(e["duration"])]
+    i = cur[0] + nxt if cur else len(events)
+    if i >= len(events):
+        return "<e2eventlist><e2event><e2eventstart>None</e2eventstart><e2eventtitle>None</e2eventtitle></e2event></e2eventlist>"
+    e = events[i]
+    return ("<e2eventlist><e2event><e2eventstart>%d</e2eventstart><e2eventduration>%s</e2eventduration>"
+            "<e2eventcurrenttime>%d</e2eventcurrenttime><e2eventtitle>%s</e2eventtitle><e2eventdescriptionextended>%s"
+            "</e2eventdescriptionextended><e2eventservicereference>%s</e2eventservicereference><e2eventservicename>%s"
+            "</e2eventservicename></e2event></e2eventlist>") % (e["start"], e["duration"], now, escape(e["title"]),
+            escape(e.get("description", "")), escape(ref), escape(name))
+
+
+class Web(http.server.BaseHTTPRequestHandler):
+    """The receiver's web interface: E2 /web/... and E1 /cgi-bin/... paths the program sends."""
+
+    def do_GET(self):
+        url = urllib.parse.urlsplit(self.path)
+        q = {k: v[0] for k, v in urllib.parse.parse_qs(url.query).items()}
+        path, body, kind = url.path, None, "text/xml; charset=UTF-8"
+        if path == "/web/powerstate" or path == "/cgi-bin/admin":
+            state = q.get("newstate") if path == "/web/powerstate" else E1.get(q.get("command"))
+            if state in POWER:
+                STATE["power"] = POWER[state]
+                STATE["standby"] = {"0": "false" if STATE["standby"] == "true" else "true", "5": "true", "4": "false"}.get(state, STATE["standby"])
+            elif path == "/cgi-bin/admin" or "newstate" in q:
+                self.send_error(400)
+                return
+            body = "<e2powerstate><e2instandby>%s</e2instandby></e2powerstate>" % STATE["standby"]
+        elif path in ("/web/zap", "/cgi-bin/zapTo"):
+            STATE["service"] = (q.get("sRef") or q.get("path", "")).upper().rstrip(":")
+            body = simple("True", "Active service is now '%s'" % STATE["service"])
+        elif path in ("/web/servicelistreload", "/cgi-bin/reloadSettings"):
+            STATE["reloads"] = str(int(STATE["reloads"]) + 1)
+            body = simple("True", "reloaded")
+        elif path in ("/web/epgservicenow", "/web/epgservicenext"):
+            body = epg_event(q.get("sRef", ""), path.endswith("next"))
+        elif path == "/web/subservices":
+            body = ("<e2servicelist><e2service><e2servicereference>%s:</e2servicereference><e2servicename>%s"
+                    "</e2servicename></e2service></e2servicelist>") % (STATE["service"], escape(EPG.get(STATE["service"], ("N/A",))[0]))
+        elif path == "/cgi-bin/streaminfo":
+            body, kind = "%s\n%s:\n" % (EPG.get(STATE["service"], ("N/A",))[0], STATE["service"]), "text/plain"
+        elif path == "/state":
+            body, kind = "".join("%s %s\n" % kv for kv in STATE.items()), "text/plain"
+        if body is None:
+            self.send_error(404)
+            return
+        data = body.encode("utf-8")
+        self.send_response(200)
+        self.send_header("Content-Type", kind)
+        self.send_header("Content-Length", str(len(data)))
+        self.end_headers()
+        self.wfile.write(data)
+
+    def log_message(self, *args):
+        pass
+
+
+class Stream(http.server.BaseHTTPRequestHandler):
+    """Port 8001: any /<service reference> answers with the clip as an MPEG-TS stream."""
+
+    def do_GET(self):
+        self.send_response(200)
+        self.send_header("Content-Type", "video/mp2t")
+        self.send_header("Content-Length", str(os.path.getsize(CLIP)))
+        self.end_headers()
+        try:
+            with open(CLIP, "rb") as f:
+                shutil.copyfileobj(f, self.wfile)
+        except OSError:
+            pass
+
+    def log_message(self, *args):
+        pass
+
+
+def start_http(port, stream_port):
+    """Web interface and stream servers in threads; returns their ports."""
+    global CLIP
+    load_epg()
+    os.makedirs(os.path.join(ROOT, "tmp"), exist_ok=True)
+    CLIP = os.path.join(ROOT, "tmp", "stream.ts")
+    subprocess.run(["ffmpeg", "-loglevel", "error", "-y", "-f", "lavfi", "-i", "testsrc=duration=30:size=320x240:rate=25",
+                    "-f", "lavfi", "-i", "sine=frequency=440:duration=30", "-c:v", "mpeg2video", "-q:v", "8", "-c:a", "mp2",
+                    "-f", "mpegts", CLIP], check=True)
+    ports = []
+    for p, h in ((port, Web), (stream_port, Stream)):
+        srv = http.server.ThreadingHTTPServer(("127.0.0.1", p), h)
+        srv.daemon_threads = True
+        threading.Thread(target=srv.serve_forever, daemon=True).start()
+        ports.append(srv.server_address[1])
+    return ports
+
+
 def main():
     global ROOT, USER, PASSWORD
     ap = argparse.ArgumentParser(description="Receiver stand-in (FTP + Telnet) on 127.0.0.1")
@@ -152,6 +275,8 @@ def main():
     ap.add_argument("--user", default="root")
     ap.add_argument("--password", default="dreambox")
     ap.add_argument("--seed", help="settings folder copied into /etc/enigma2 (satellites.xml into /etc/tuxbox)")
+    ap.add_argument("--http-port", type=int, help="web interface port (0 picks one); also starts the stream server")
+    ap.add_argument("--stream-port", type=int, default=8001, help="stream port, 8001 as on the box")
     ap.add_argument("--verbose", action="store_true", help="log every FTP command on stderr")
     a = ap.parse_args()
     logging.basicConfig(level=logging.INFO if a.verbose else logging.WARNING)
@@ -174,7 +299,8 @@ def main():
     authorizer.add_user(a.user, a.password, ROOT, perm="elradfmwMT")
     handler = type("ReceiverFTPHandler", (FTPHandler,), {"authorizer": authorizer, "abstracted_fs": ReceiverFS})
     ftp = FTPServer(("127.0.0.1", a.ftp_port), handler)
-    print("ftp %d telnet %d" % (ftp.address[1], telnet.server_address[1]), flush=True)
+    web = "" if a.http_port is None else " http %d stream %d" % tuple(start_http(a.http_port, a.stream_port))
+    print("ftp %d telnet %d%s" % (ftp.address[1], telnet.server_address[1], web), flush=True)
     ftp.serve_forever()
 
 

@@ -89,6 +89,8 @@ namespace BouquetEditorSuite.My
         [UserScopedSetting, DefaultSettingValue("False")]
         public bool restart { get { return (bool)this["restart"]; } set { this["restart"] = value; } }
         [UserScopedSetting, DefaultSettingValue("False")]
+        public bool autoload { get { return (bool)this["autoload"]; } set { this["autoload"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("False")]
         public bool epgrefresh { get { return (bool)this["epgrefresh"]; } set { this["epgrefresh"] = value; } }
         [UserScopedSetting, DefaultSettingValue("True")]
         public bool autoselectrow { get { return (bool)this["autoselectrow"]; } set { this["autoselectrow"] = value; } }
@@ -106,6 +108,43 @@ namespace BouquetEditorSuite.My
         public bool renamedbouquetlink { get { return (bool)this["renamedbouquetlink"]; } set { this["renamedbouquetlink"] = value; } }
         [UserScopedSetting, DefaultSettingValue("True")]
         public bool infobareventchange { get { return (bool)this["infobareventchange"]; } set { this["infobareventchange"] = value; } }
+        // Options pages (FormOGeneral, FormOService, FormOPicons, FormOStream, FormOScreenshots, FormOAirVideo).
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool autosave { get { return (bool)this["autosave"]; } set { this["autosave"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("7")]
+        public string listdelete { get { return (string)this["listdelete"]; } set { this["listdelete"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool autoreload { get { return (bool)this["autoreload"]; } set { this["autoreload"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool hardreset { get { return (bool)this["hardreset"]; } set { this["hardreset"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool zapping { get { return (bool)this["zapping"]; } set { this["zapping"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool dynamicfilter { get { return (bool)this["dynamicfilter"]; } set { this["dynamicfilter"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool loadlist { get { return (bool)this["loadlist"]; } set { this["loadlist"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool exportpiconsinside { get { return (bool)this["exportpiconsinside"]; } set { this["exportpiconsinside"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("none")]
+        public string deinterlace { get { return (string)this["deinterlace"]; } set { this["deinterlace"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("none")]
+        public string visualization { get { return (string)this["visualization"]; } set { this["visualization"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool reconnect { get { return (bool)this["reconnect"]; } set { this["reconnect"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool savestream { get { return (bool)this["savestream"]; } set { this["savestream"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("5")]
+        public string infobardelay { get { return (string)this["infobardelay"]; } set { this["infobardelay"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("jpg")]
+        public string screenshotformat { get { return (string)this["screenshotformat"]; } set { this["screenshotformat"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("720")]
+        public string screenshotresolution { get { return (string)this["screenshotresolution"]; } set { this["screenshotresolution"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("all")]
+        public string screenshottype { get { return (string)this["screenshottype"]; } set { this["screenshottype"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool savescreenshot { get { return (bool)this["savescreenshot"]; } set { this["savescreenshot"] = value; } }
+        [UserScopedSetting, DefaultSettingValue("False")]
+        public bool deletevideofiles { get { return (bool)this["deletevideofiles"]; } set { this["deletevideofiles"] = value; } }
         [UserScopedSetting, DefaultSettingValue("100, 60")]
         public Size sdpiconsize { get { return (Size)this["sdpiconsize"]; } set { this["sdpiconsize"] = value; } }
         [UserScopedSetting, DefaultSettingValue("220, 132")]

@@ -28,10 +28,10 @@ namespace BouquetEditorSuite.MyNewLibVLC {
         /// Returns -1 when the call throws, for example when the entry point cannot be found, so
         /// callers can tell failure apart from a real volume.
         /// </summary>
-        public int getVolume(VlcInstance instance) {
+        public int getVolume() {
             int result;
             try {
-                result = clsNewLibVlc.libvlc_audio_get_volume(instance.Handle);
+                result = clsNewLibVlc.libvlc_audio_get_volume(this.Handle);
             } catch (Exception exception) {
                 ProjectData.SetProjectError(exception);
                 result = -1;
@@ -56,8 +56,8 @@ namespace BouquetEditorSuite.MyNewLibVLC {
                 ProjectData.ClearProjectError();
             }
         }
-        public void setVolume(VlcInstance instance, int value) {
-            clsNewLibVlc.libvlc_audio_set_volume(instance.Handle, value);
+        public void setVolume(int value) {
+            clsNewLibVlc.libvlc_audio_set_volume(this.Handle, value);
         }
         public void Stop() {
             clsNewLibVlc.libvlc_media_player_stop(this.Handle);

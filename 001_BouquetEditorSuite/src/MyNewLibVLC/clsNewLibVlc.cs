@@ -11,17 +11,19 @@ namespace BouquetEditorSuite.MyNewLibVLC {
         [DllImport("tools\\vlc\\libvlc.dll", EntryPoint="libvlc_audio_get_track_count")]
         public static extern int libvlc_audio_get_track_count(System.IntPtr player);
         [DllImport("tools\\vlc\\libvlc.dll", EntryPoint="libvlc_audio_get_volume")]
-        public static extern int libvlc_audio_get_volume(System.IntPtr instance);
+        public static extern int libvlc_audio_get_volume(System.IntPtr player);
         [DllImport("tools\\vlc\\libvlc.dll", EntryPoint="libvlc_audio_set_track")]
         public static extern void libvlc_audio_set_track(System.IntPtr player, int i_track);
         [DllImport("tools\\vlc\\libvlc.dll", EntryPoint="libvlc_audio_set_volume")]
-        internal static extern void libvlc_audio_set_volume(System.IntPtr instance, int i_volume);
+        internal static extern void libvlc_audio_set_volume(System.IntPtr player, int i_volume);
         /// <summary>
         /// The string is marshalled as a narrow ANSI string, so characters outside the current code
         /// page may not survive the call.
         /// </summary>
         [DllImport("tools\\vlc\\libvlc.dll", EntryPoint="libvlc_media_new_path")]
         public static extern System.IntPtr libvlc_media_new_path(System.IntPtr p_instance, [MarshalAs(UnmanagedType.LPStr)] string psz_mrl);
+        [DllImport("tools\\vlc\\libvlc.dll", EntryPoint="libvlc_media_new_location")]
+        public static extern System.IntPtr libvlc_media_new_location(System.IntPtr p_instance, [MarshalAs(UnmanagedType.LPStr)] string psz_mrl);
         [DllImport("tools\\vlc\\libvlc.dll", EntryPoint="libvlc_media_player_new_from_media")]
         public static extern System.IntPtr libvlc_media_player_new_from_media(System.IntPtr media);
         [DllImport("tools\\vlc\\libvlc.dll", EntryPoint="libvlc_media_player_play")]
