@@ -17,18 +17,19 @@ namespace BouquetEditorSuite.Tests
     public class EditTests : IDisposable
     {
         private readonly FormMain main = Ui.Main;
+        private static readonly string[] Templates = { "Templates/None.png", "Picons/Default Picon.png" };
         private readonly string temp = Path.Combine(Path.GetTempPath(), "bes-edit-" + Guid.NewGuid().ToString("N"));
 
-        // The sample settings as the list holds them (ids in decimal, flags as Yes/0).
+        // The sample settings as the list holds them (ids in decimal, flags as Yes/No).
         private static readonly string[] Services = {
             // name|provider|type|sid|tsid|onid|namespace|orbital|satname|keep|new|videopid
-            "Alpha HD|Sample Media|25|101|1025|1|12582912|19.2E|19.2E Sample Sat A|Yes|0|256",
-            "Alpha SD|Sample Media|1|102|1025|1|12582912|19.2E|19.2E Sample Sat A|0|0|",
-            "Beta Radio|Beta Broadcast|2|3201|1026|1|12582912|19.2E|19.2E Sample Sat A|0|0|",
-            "Gamma TV|Gamma Group|1|8001|6699|318|8519680|13.0E|13.0E Sample Sat B|0|Yes|",
-            "Gamma Radio||2|8002|6699|318|8519680|13.0E|13.0E Sample Sat B|0|0|",
-            "Delta HD|Delta|25|8449|6700|318|8519680|13.0E|13.0E Sample Sat B|0|0|",
-            "Alpha HD|Sample Media|25|8450|6700|318|8519680|13.0E|13.0E Sample Sat B|0|0|" };
+            "Alpha HD|Sample Media|25|101|1025|1|12582912|19.2E|19.2E Sample Sat A|Yes|No|256",
+            "Alpha SD|Sample Media|1|102|1025|1|12582912|19.2E|19.2E Sample Sat A|No|No|",
+            "Beta Radio|Beta Broadcast|2|3201|1026|1|12582912|19.2E|19.2E Sample Sat A|No|No|",
+            "Gamma TV|Gamma Group|1|8001|6699|318|8519680|13.0E|13.0E Sample Sat B|No|Yes|",
+            "Gamma Radio||2|8002|6699|318|8519680|13.0E|13.0E Sample Sat B|No|No|",
+            "Delta HD|Delta|25|8449|6700|318|8519680|13.0E|13.0E Sample Sat B|No|No|",
+            "Alpha HD|Sample Media|25|8450|6700|318|8519680|13.0E|13.0E Sample Sat B|No|No|" };
         private static readonly string[] Entries = {
             // filename|channelname|flags|service (index into Services, -1 none)|alternativ
             "userbouquet.favourites.tv|HD Channels|64|-1|",
@@ -47,11 +48,10 @@ namespace BouquetEditorSuite.Tests
         public EditTests()
         {
             Directory.CreateDirectory(temp);
-            // The picon templates the program expects in its data folder.
-            foreach (string template in new[] { "Templates/None.png", "Picons/Default Picon.png" })
-                if (!File.Exists(Path.Combine(Ui.DataPath, template)))
-                    using (var blank = new Bitmap(1, 1))
-                        blank.Save(Path.Combine(Ui.DataPath, template), System.Drawing.Imaging.ImageFormat.Png);
+            // The picon templates the program expects in its data folder (removed again after).
+            foreach (string template in Templates)
+                using (var blank = new Bitmap(1, 1))
+                    blank.Save(Path.Combine(Ui.DataPath, template), System.Drawing.Imaging.ImageFormat.Png);
             string list = Path.Combine(temp, "Sample.bef");
             Ui.Run(() => MakeList(list));
             Ui.Post(() => Call("LoadList", list));
@@ -68,6 +68,8 @@ namespace BouquetEditorSuite.Tests
                 MySettingsProperty.Settings.channelfilter = false;
             });
             Directory.Delete(temp, true);
+            foreach (string template in Templates)
+                File.Delete(Path.Combine(Ui.DataPath, template));
         }
 
         private void MakeList(string file)
@@ -86,7 +88,7 @@ namespace BouquetEditorSuite.Tests
                 string[] columns = { "name", "provider", "servicetype", "serviceid", "transponderid", "networkid", "namespace", "orbitalposition", "satname", "keep", "new", "videopid" };
                 for (int k = 0; k < columns.Length; k++)
                     r[columns[k]] = s[k];
-                r["hide"] = "0"; r["pmt"] = "0"; r["serviceindex"] = "0"; r["tunertype"] = "DVB-S"; r["decryption"] = "No";
+                r["hide"] = "No"; r["pmt"] = "No"; r["serviceindex"] = "0"; r["tunertype"] = "DVB-S"; r["decryption"] = "No";
                 r["bouquet"] = s[3] == "8002" ? "No" : "Yes";
             }
             foreach (string[] b in new[] { "Favourites (TV)|TV|userbouquet.favourites.tv|0", "News|TV|userbouquet.news.tv|1", "Favourites (Radio)|Radio|userbouquet.favourites.radio|0" }.Select(l => l.Split('|')))
@@ -171,7 +173,8 @@ namespace BouquetEditorSuite.Tests
         {
             string dir = Path.Combine(temp, "out" + Guid.NewGuid().ToString("N").Substring(0, 6));
             Ui.Post(() => Call("SaveFiles", dir, false));
-            Ui.WaitUntil(() => !main.BW_SaveFiles.IsBusy && Ui.Windows("FormProgress").Count == 0 && File.Exists(Path.Combine(dir, "lamedb")));
+            Ui.WaitUntil(() => Ui.Windows("MessageBoxForm").Count > 0 || !main.BW_SaveFiles.IsBusy && Ui.Windows("FormProgress").Count == 0 && File.Exists(Path.Combine(dir, "lamedb")));
+            Assert.Empty(Ui.Windows("MessageBoxForm"));
             return dir;
         }
 
@@ -231,7 +234,7 @@ namespace BouquetEditorSuite.Tests
             SelectServices(row);
             Ui.Post(() => main.MI_EditService.PerformClick());
             Ui.WaitUntil(() => Ui.Windows("FormDetails").Count == 1);
-            FormDetails details = MyProject.Forms.FormDetails;
+            FormDetails details = Ui.Run(() => MyProject.Forms.FormDetails);
             Ui.WaitUntil(() => details.TB_Name.Text == "Gamma TV", 10);
             Ui.Run(() => { details.TB_Name.Text = "Gamma Eins"; details.B_Save.PerformClick(); });
             Ui.WaitUntil(() => Ui.Windows("FormDetails").Count == 0);
@@ -277,6 +280,8 @@ namespace BouquetEditorSuite.Tests
                 main.MI_SetCategory.HideDropDown();
                 main.MI_SetLanguage.ShowDropDown();
                 main.MI_ChangeLanguage.SelectedIndex = 5;
+                main.MI_SetLanguage.HideDropDown();
+                main.MI_ServiceFunktions.HideDropDown();
                 main.CM_Service.Close();
             });
             DataRow service = Rows("service", "serviceid='3201'")[0];
@@ -318,8 +323,10 @@ namespace BouquetEditorSuite.Tests
         // FormCreate in its CreateBouquet mode; an empty name makes a bouquet without a name.
         private void CreateBouquet(string name)
         {
-            Ui.Post(() => main.MI_NewBouquet.PerformClick());
-            Ui.WaitUntil(() => Ui.Windows("FormCreate").Count == 1);
+            // The last dialog's modal loop must have ended before the next one opens.
+            Ui.WaitUntil(() => main.ViewBouquetList.SelectedNode.Parent != null && !MyProject.Forms.FormCreate.Modal, 10);
+            Ui.Post(() => Call("MI_NewBouquet_Click", main, EventArgs.Empty));
+            Ui.WaitUntil(() => Ui.Windows("FormCreate").Count == 1, 10);
             Ui.Run(() => { MyProject.Forms.FormCreate.TB_Rename.Text = name; MyProject.Forms.FormCreate.B_Rename.PerformClick(); });
             Ui.WaitUntil(() => Ui.Windows("FormCreate").Count == 0);
         }

@@ -78,7 +78,7 @@ namespace BouquetEditorSuite.Tests
             Assert.Contains("userbouquet.favourites.tv|64||SD Channels|", bouquet);
             Assert.Contains("userbouquet.favourites.tv|0|Gamma TV|Gamma One|", bouquet);
             Assert.Contains("userbouquet.favourites.tv|134||Alpha HD|alternatives.alpha_hd.tv", bouquet);
-            Assert.Contains("alternatives.alpha_hd.tv|0|Delta HD|Delta HD|", bouquet);
+            Assert.Contains("alternatives.alpha_hd.tv|0|Alpha HD|Alpha HD|", bouquet);
             Ui.Run(() => main.ClearFile());
         }
 

@@ -93,9 +93,14 @@ namespace BouquetEditorSuite.Tests
             AirVideoFolders(dir);
             Bitmap picon = new Bitmap(100, 60);
             picon.Save(Path.Combine(Ui.DataPath, "Picons", "HD", "Name", "ZDF.png"));
+            // With "delete video files before the export" an earlier entry goes first.
+            File.WriteAllText(Path.Combine(MySettingsProperty.Settings.videofiles, "Old.m3u"), "x");
+            MySettingsProperty.Settings.deletevideofiles = true;
             Export("News", "Sport");
             string[] log = LogLines();
+            MySettingsProperty.Settings.deletevideofiles = false;
             string videos = MySettingsProperty.Settings.videofiles;
+            Assert.False(File.Exists(Path.Combine(videos, "Old.m3u")));
             Assert.Equal(new[] { "Das Erste.m3u", "Das Erste.png", "ZDF.m3u", "ZDF.png" }, Directory.GetFiles(Path.Combine(videos, "News")).Select(Path.GetFileName).OrderBy(f => f));
             Assert.Equal(new[] { "Sport 1.m3u", "Sport 1.png" }, Directory.GetFiles(Path.Combine(videos, "Sport")).Select(Path.GetFileName).OrderBy(f => f));
             Assert.False(Directory.Exists(Path.Combine(videos, "Movies")));
@@ -104,8 +109,9 @@ namespace BouquetEditorSuite.Tests
             Assert.Equal(new[] { "#EXTM3U", "#EXTINF:-1,Das Erste", "#EXTINF:-1,ZDF", "#EXTINF:-1,Sport 1" }, list.Where(l => l.StartsWith("#")));
             using (var thumb = new Bitmap(Path.Combine(videos, "News", "ZDF.png")))
                 Assert.Equal(MySettingsProperty.Settings.videosize1, thumb.Size);
-            Assert.Equal(4, log.Length);
-            Assert.All(log, l => Assert.StartsWith("AirVideoExport ", l));
+            Assert.Equal(5, log.Length);
+            Assert.StartsWith("AirVideoDelete ", log[0]);
+            Assert.All(log.Skip(1), l => Assert.StartsWith("AirVideoExport ", l));
             Ui.Run(() => Ui.Main.ClearFile());
         }
 
@@ -156,14 +162,18 @@ namespace BouquetEditorSuite.Tests
             Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", dir);
             try
             {
+                // The options window's AirVideo page (the last one) holds the link button.
+                Ui.Post(() => Ui.Main.MI_EditOptions.PerformClick());
+                Ui.WaitUntil(() => MyProject.Forms.FormOptions.Visible);
                 Ui.Run(() =>
                 {
-                    FormOAirVideo page = MyProject.Forms.FormOAirVideo;
-                    page.Show();
-                    page.RB_Mod2.Checked = true;
-                    page.B_CreateLink.PerformClick();
-                    page.Hide();
+                    FormOptions options = MyProject.Forms.FormOptions;
+                    options.LB_Options.SelectedIndex = options.LB_Options.Items.Count - 1;
+                    MyProject.Forms.FormOAirVideo.RB_Mod2.Checked = true;
+                    MyProject.Forms.FormOAirVideo.B_CreateLink.PerformClick();
+                    options.B_Cancel.PerformClick();
                 });
+                Ui.WaitUntil(() => !MyProject.Forms.FormOptions.Visible);
             }
             finally
             {

@@ -67,14 +67,15 @@ namespace BouquetEditorSuite.Tests
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
-        // Answers the open message box with the given button and returns its text.
-        private static string Answer(DialogResult button)
+        // Answers the open message box with the given button and returns its text and title
+        // (a box closed without an answer is shown again by mono's MsgBox).
+        private static string Answer(DialogResult button, int seconds = 30)
         {
-            Ui.WaitUntil(() => Ui.Windows("MessageBoxForm").Count > 0);
+            Ui.WaitUntil(() => Ui.Windows("MessageBoxForm").Count > 0, seconds);
             return Ui.Run(() =>
             {
                 Form box = Ui.Windows("MessageBoxForm")[0];
-                string text = box.Text;
+                string text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box) + " " + box.Text;
                 box.DialogResult = button;
                 return text;
             });
@@ -106,9 +107,13 @@ namespace BouquetEditorSuite.Tests
             Ui.Run(() => Assert.Equal("300;200", MyProject.Forms.FormOPicons.TB_HDPiconSize.Text));
             Ui.Run(() => MyProject.Forms.FormOPicons.TB_HDPiconSize.Text = "300x200");
             Ui.Post(() => Raise(MyProject.Forms.FormOPicons.TB_HDPiconSize, "OnLostFocus"));
-            Assert.Contains("SizeFormatError", Ui.DismissMessage());
+            Assert.Equal("SizeFormatError FormatError", Answer(DialogResult.OK));
             Ui.Post(() => options.B_OK.PerformClick());
-            Assert.Contains("FormatError", Ui.DismissMessage());
+            Assert.Equal("FormatError Error", Answer(DialogResult.OK));
+            // That message took the focus from the marked box, whose own check then complained again.
+            for (int n = 0; n < 20; n++, System.Threading.Thread.Sleep(100))
+                if (Ui.Windows("MessageBoxForm").Count > 0)
+                    Answer(DialogResult.OK);
             Ui.Run(() =>
             {
                 Assert.True(options.Visible);
@@ -165,7 +170,7 @@ namespace BouquetEditorSuite.Tests
             Ui.Run(() => page.CB_Profil.SelectedItem = "Default");
             Ui.Post(() => Raise(page.P_RemoveProfil, "OnClick"));
             Answer(DialogResult.OK);
-            Assert.Contains("DefaultDelete", Ui.DismissMessage());
+            Assert.Contains("DefaultDelete", Answer(DialogResult.OK));
             Ui.Run(() =>
             {
                 Assert.Single(S.networkprofiles.Cast<string>(), p => p.StartsWith("Default†"));
@@ -223,14 +228,14 @@ namespace BouquetEditorSuite.Tests
                     page.TB_FTPPassword.Text = page.TB_TelnetPassword.Text = "dreambox";
                 });
                 Ui.Post(() => page.B_Check.PerformClick());
-                string right = Ui.DismissMessage(60);
+                string right = Answer(DialogResult.OK, 60);
                 Assert.Contains("FTP Connection: OK", right);
                 Assert.Contains("HTTP Connection: OK", right);
                 Assert.Contains("Telnet Connection: OK", right);
                 Assert.Contains("login", File.ReadAllText(Path.Combine(Ui.DataPath, "Logs", "Telnetlog.txt")));
                 Ui.Run(() => page.TB_FTPPassword.Text = page.TB_TelnetPassword.Text = "wrong");
                 Ui.Post(() => page.B_Check.PerformClick());
-                string wrong = Ui.DismissMessage(60);
+                string wrong = Answer(DialogResult.OK, 60);
                 Assert.Contains("FTP Connection: ConnectionError", wrong);
                 Assert.Contains("Telnet Connection: LoginError", wrong);
                 Ui.Run(() => options.B_Cancel.PerformClick());

@@ -32,12 +32,14 @@ namespace BouquetEditorSuite.Tests
             File.Copy(Path.Combine(data, "Templates", "None.png"), Path.Combine(data, "Backgrounds", "None.png"));
             Ui.Run(() =>
             {
-                foreach (string name in new[] { "bouqueteditorpath", "mainpiconstyle", "mainpicontype", "symlinktype" })
+                foreach (string name in new[] { "bouqueteditorpath", "mainpiconstyle", "mainpicontype", "symlinktype", "pngquant" })
                     saved[name] = MySettingsProperty.Settings[name];
                 MySettingsProperty.Settings.bouqueteditorpath = data;
                 MySettingsProperty.Settings.mainpiconstyle = "SD";
                 MySettingsProperty.Settings.mainpicontype = "Name";
                 MySettingsProperty.Settings.symlinktype = true;
+                // The program runs pngquant below its own folder; here that is the runner's.
+                MySettingsProperty.Settings.pngquant = string.Concat(Enumerable.Repeat("/..", Application.StartupPath.Split('/').Length)) + Path.Combine(Root(), "001_BouquetEditorSuite", "bin", "Debug", "net48", "tools", "pngquant.exe");
                 main.SymlinkData.Tables["symlink"].Clear();
                 main.SymlinkData.ReadXml(Path.Combine(data, "Picons", "symlinks.xml"));
                 DataTable services = main.ChannelData.Tables["service"], bouquet = main.ChannelData.Tables["bouquet"];
@@ -73,6 +75,15 @@ namespace BouquetEditorSuite.Tests
             Directory.Delete(data, true);
         }
 
+        // The checkout's root, which holds stubs/ and the program's build output.
+        private static string Root()
+        {
+            string dir = Path.GetDirectoryName(typeof(PiconTests).Assembly.Location);
+            while (!File.Exists(Path.Combine(dir, "stubs", "receiver", "receiver.py")))
+                dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+
         private string Sd(string name)
         {
             return Path.Combine(data, "Picons", "SD", "Name", name + ".png");
@@ -82,7 +93,12 @@ namespace BouquetEditorSuite.Tests
         // (closing FormLog) as error per rowid.
         private List<string> Job(Action start, string dialog, Action<Form> answer, string log)
         {
-            Ui.Post(start);
+            bool done = false;
+            Ui.Post(() =>
+            {
+                start();
+                done = true;
+            });
             if (dialog != null)
             {
                 Ui.WaitUntil(() => Ui.Windows(dialog).Count > 0);
@@ -90,7 +106,7 @@ namespace BouquetEditorSuite.Tests
             }
             Ui.WaitUntil(() => Ui.Windows("FormLog").Count > 0);
             Ui.Run(() => Ui.Windows("FormLog")[0].Close());
-            Ui.WaitUntil(() => Ui.Windows("FormLog").Count == 0 && Ui.Windows("FormProgress").Count == 0);
+            Ui.WaitUntil(() => done);
             var logdata = new DataSet();
             logdata.ReadXml(Path.Combine(data, "Logs", log + "Log.xml"));
             return logdata.Tables["log"].Rows.Cast<DataRow>().Select(r => r["rowid"] + " " + r["error"]).ToList();
@@ -221,10 +237,7 @@ namespace BouquetEditorSuite.Tests
         public void ExportImportAndUploadPiconsWithTheReceiver()
         {
             string root = Path.Combine(data, "box"), picons = Path.Combine(root, "var", "etc", "picon");
-            string script = Path.GetDirectoryName(typeof(PiconTests).Assembly.Location);
-            while (!File.Exists(Path.Combine(script, "stubs", "receiver", "receiver.py")))
-                script = Path.GetDirectoryName(script);
-            Process box = Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(script, "stubs", "receiver", "receiver.py") + "\" --root \"" + root + "\" --ftp-port 0 --telnet-port 0")
+            Process box = Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + Path.Combine(Root(), "stubs", "receiver", "receiver.py") + "\" --root \"" + root + "\" --ftp-port 0 --telnet-port 0")
             { UseShellExecute = false, RedirectStandardOutput = true });
             string profile = null;
             try
@@ -244,15 +257,6 @@ namespace BouquetEditorSuite.Tests
                 Assert.True(File.Exists(Path.Combine(picons, "Too Large.png")));
                 Assert.Equal(File.ReadAllBytes(Sd("Good One")), File.ReadAllBytes(Path.Combine(picons, "1_0_1_65_401_1_C00000_0_0_0.png")));
 
-                // The receiver's picons and links come back into HD\Name.
-                log = Job(() => main.MI_ImportPicons.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Box").PerformClick(), "FormImport", f =>
-                {
-                    ((FormImport)f).CB_PiconStyle.SelectedIndex = 0;
-                    ((FormImport)f).B_Import.PerformClick();
-                }, "ImportBoxPicons");
-                Assert.Contains(log, l => l.EndsWith("PiconImported"));
-                Assert.True(File.Exists(Path.Combine(data, "Picons", "HD", "Name", "Many Colours.png")));
-
                 // Upload of the selected service: only Too Large goes up again.
                 File.Delete(Path.Combine(picons, "Too Large.png"));
                 Ui.Run(() =>
@@ -263,6 +267,15 @@ namespace BouquetEditorSuite.Tests
                 log = Job(() => main.MI_ServicePiconUpload.PerformClick(), "FormCheck", Check, "ExportBoxPicons");
                 Assert.Single(log);
                 Assert.True(File.Exists(Path.Combine(picons, "Too Large.png")));
+
+                // The receiver's picons and links come back into HD\Name.
+                log = Job(() => main.MI_ImportPicons.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Box").PerformClick(), "FormImport", f =>
+                {
+                    ((FormImport)f).CB_PiconStyle.SelectedIndex = 0;
+                    ((FormImport)f).B_Import.PerformClick();
+                }, "ImportBoxPicons");
+                Assert.Contains(log, l => l.EndsWith("PiconImported"));
+                Assert.True(File.Exists(Path.Combine(data, "Picons", "HD", "Name", "Many Colours.png")));
             }
             finally
             {
@@ -294,7 +307,11 @@ namespace BouquetEditorSuite.Tests
             Ui.Post(() => main.MI_ServicePiconViewer.PerformClick());
             Ui.WaitUntil(() => Ui.Windows("FormDetails").Count > 0);
             Assert.Equal("Many Colours", Ui.Run(() => ((FormDetails)Ui.Windows("FormDetails")[0]).TB_Name.Text));
+            // These rows have no transponder, which FormDetails' LoadData reports.
+            while (Ui.Windows("MessageBoxForm").Count > 0)
+                Ui.DismissMessage();
             Ui.Run(() => Ui.Windows("FormDetails")[0].Close());
+            Ui.WaitUntil(() => Ui.Windows("FormDetails").Count == 0);
         }
     }
 }

@@ -88,7 +88,9 @@ namespace BouquetEditorSuite.Tests
                 Form box = Windows("MessageBoxForm")[0];
                 object message = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box);
                 string text = message + " " + box.Text;
-                box.Close();
+                // Answered with its first button, as a user would: a box closed without an answer comes back.
+                var buttons = (Button[])box.GetType().GetField("buttons", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box);
+                buttons[0].PerformClick();
                 return text;
             });
         }

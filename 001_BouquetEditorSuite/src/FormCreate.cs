@@ -151,6 +151,7 @@ namespace BouquetEditorSuite
 					newbouq["namespace"] = "0";
 					newbouq["channelname"] = TB_Rename.Text;
 					newbouq["flags"] = "64";
+					newbouq["alternativ"] = "";
 					newbouq["filename"] = My.MyProject.Forms.FormMain.BouquetFileName;
 					// Uses FormMain's RowIndex, not this form's. The marker takes that table
 					// position and pushes the row there down; for example, 40 + 5 gives position

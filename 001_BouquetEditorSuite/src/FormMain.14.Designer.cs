@@ -196,6 +196,8 @@ namespace BouquetEditorSuite
             DataColumn145 = c[0]; DataColumn146 = c[1]; DataColumn147 = c[2]; DataColumn148 = c[3]; DataColumn149 = c[4];
             DataColumn150 = c[5]; DataColumn151 = c[6]; DataColumn152 = c[7]; DataColumn153 = c[8]; DataColumn154 = c[9];
             DataColumn155 = c[10]; DataColumn78 = c[11]; DataColumn79 = c[12]; DataColumn80 = c[13];
+            // Rows added by drop, markers and the automatic bouquets carry no alternative.
+            DataTable5.Columns["alternativ"].DefaultValue = "";
             c = AddColumns(DataTable6 = new DataTable("alternativindex"), "name,file,type");
             DataColumn157 = c[0]; DataColumn158 = c[1];
             var transponderTable = new DataTable("transponder");

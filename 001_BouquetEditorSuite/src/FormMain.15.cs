@@ -382,8 +382,7 @@ namespace BouquetEditorSuite
         private void ViewService_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             RowIndex = e.RowIndex;
-            if (e.RowIndex != -1)
-                MyProject.Forms.FormDetails.ShowDialog();
+            MI_EditService_Click(sender, e);
         }
 
         private static TreeNode FindNode(TreeNodeCollection nodes, string name)

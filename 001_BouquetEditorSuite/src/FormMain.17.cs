@@ -20,9 +20,11 @@ namespace BouquetEditorSuite
             return Convert.ToString(value).Replace("'", "''");
         }
 
-        // The selected rows in grid order, or the clicked row when none is selected.
+        // The selected rows in grid order, or the clicked row when none is selected. A cell
+        // left in edit mode is committed first, so its text stays with its own row.
         private static List<DataRowView> SelectedViews(DataGridView grid, int row)
         {
+            grid.EndEdit();
             List<DataRowView> views = grid.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => (DataRowView)r.DataBoundItem).ToList();
             if (views.Count == 0 && row >= 0 && row < grid.RowCount)
                 views.Add((DataRowView)grid.Rows[row].DataBoundItem);
@@ -44,7 +46,11 @@ namespace BouquetEditorSuite
         private void MI_EditService_Click(object sender, EventArgs e)
         {
             if (RowIndex >= 0 && RowIndex < ViewService.RowCount)
+            {
+                // A cell left in edit mode would write its old text over the saved details.
+                ViewService.EndEdit();
                 MyProject.Forms.FormDetails.ShowDialog();
+            }
         }
 
         // Deletes the services with every bouquet entry that points at them.
@@ -262,7 +268,15 @@ namespace BouquetEditorSuite
 
         private void MI_CollapseAll_Click(object sender, EventArgs e)
         {
-            ViewBouquetList.CollapseAll();
+            // Only expanded nodes are collapsed, and the selection moving to a root meanwhile
+            // must not pick its first bouquet, which would open the root again.
+            Sorting = true;
+            foreach (TreeNode root in ViewBouquetList.Nodes)
+            {
+                if (root.IsExpanded)
+                    root.Collapse(false);
+            }
+            Sorting = false;
         }
 
         // ================================================================
@@ -272,6 +286,7 @@ namespace BouquetEditorSuite
         // The grid row the menu was opened on; below the last row it is the end of the bouquet.
         private int MenuRow()
         {
+            ViewBouquet.EndEdit();
             while (BW_BouquetIndex.IsBusy)
                 Application.DoEvents();
             return mdindex == -1 || RowIndex >= ViewBouquet.RowCount ? ViewBouquet.RowCount : RowIndex;

@@ -124,6 +124,9 @@ namespace BouquetEditorSuite
                 BW_AirVideo.ReportProgress(0, channels.Count);
                 if (channels.Count > 0)
                 {
+                    // The AirVideo option "delete video files before the export".
+                    if (MySettingsProperty.Settings.deletevideofiles)
+                        AirVideoRemove(Log, false);
                     string size = types[5];
                     int width = Conversions.ToInteger(size.Split(';')[0]);
                     int height = Conversions.ToInteger(size.Split(';')[1]);
@@ -209,36 +212,7 @@ namespace BouquetEditorSuite
             Log.Clear();
             try
             {
-                var files = new List<string>();
-                if (MySettingsProperty.Settings.videofiles != "" && Directory.Exists(MySettingsProperty.Settings.videofiles))
-                    files.AddRange(Directory.GetFiles(MySettingsProperty.Settings.videofiles, "*.m3u", SearchOption.AllDirectories));
-                if (MySettingsProperty.Settings.videolist != "")
-                {
-                    string list = Path.GetDirectoryName(MySettingsProperty.Settings.videolist) + "/channels.m3u";
-                    if (File.Exists(list) && !files.Contains(list))
-                        files.Add(list);
-                }
-                BW_AirVideo.ReportProgress(0, files.Count);
-                for (int i = 0; i < files.Count; i++)
-                {
-                    BW_AirVideo.ReportProgress(i + 1, Path.GetFileName(files[i]));
-                    File.Delete(files[i]);
-                    AirVideoLog(Log, Language.GetString("AirVideoDelete"), files[i]);
-                    string thumbnail = Path.ChangeExtension(files[i], ".png");
-                    if (File.Exists(thumbnail))
-                    {
-                        File.Delete(thumbnail);
-                        AirVideoLog(Log, Language.GetString("AirVideoDelete"), thumbnail);
-                    }
-                }
-                if (files.Count > 0 && Directory.Exists(MySettingsProperty.Settings.videofiles))
-                {
-                    foreach (string dir in Directory.GetDirectories(MySettingsProperty.Settings.videofiles))
-                    {
-                        if (Directory.GetFileSystemEntries(dir).Length == 0)
-                            Directory.Delete(dir);
-                    }
-                }
+                AirVideoRemove(Log, true);
             }
             catch (Exception ex)
             {
@@ -248,6 +222,42 @@ namespace BouquetEditorSuite
             if (File.Exists(logfile))
                 File.Delete(logfile);
             Log.WriteXml(logfile);
+        }
+
+        private void AirVideoRemove(DataSet Log, bool progress)
+        {
+            var files = new List<string>();
+            if (MySettingsProperty.Settings.videofiles != "" && Directory.Exists(MySettingsProperty.Settings.videofiles))
+                files.AddRange(Directory.GetFiles(MySettingsProperty.Settings.videofiles, "*.m3u", SearchOption.AllDirectories));
+            if (MySettingsProperty.Settings.videolist != "")
+            {
+                string list = Path.GetDirectoryName(MySettingsProperty.Settings.videolist) + "/channels.m3u";
+                if (File.Exists(list) && !files.Contains(list))
+                    files.Add(list);
+            }
+            if (progress)
+                BW_AirVideo.ReportProgress(0, files.Count);
+            for (int i = 0; i < files.Count; i++)
+            {
+                if (progress)
+                    BW_AirVideo.ReportProgress(i + 1, Path.GetFileName(files[i]));
+                File.Delete(files[i]);
+                AirVideoLog(Log, Language.GetString("AirVideoDelete"), files[i]);
+                string thumbnail = Path.ChangeExtension(files[i], ".png");
+                if (File.Exists(thumbnail))
+                {
+                    File.Delete(thumbnail);
+                    AirVideoLog(Log, Language.GetString("AirVideoDelete"), thumbnail);
+                }
+            }
+            if (files.Count > 0 && Directory.Exists(MySettingsProperty.Settings.videofiles))
+            {
+                foreach (string dir in Directory.GetDirectories(MySettingsProperty.Settings.videofiles))
+                {
+                    if (Directory.GetFileSystemEntries(dir).Length == 0)
+                        Directory.Delete(dir);
+                }
+            }
         }
     }
 }

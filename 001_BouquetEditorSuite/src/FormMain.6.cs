@@ -23,6 +23,8 @@ namespace BouquetEditorSuite
                 Dictionary<int, string> radio = new Dictionary<int, string>();
                 // The filters below apply to the bouquetindex table. Count and positional row
                 // access refer to the filtered view.
+                // SaveBouquet leaves its filename filter behind, which the index table cannot apply.
+                this.ExportSort.RemoveFilter();
                 this.ExportSort.DataSource = this.ExportData.Tables["bouquetindex"];
                 // Case-sensitive comparison. Any BoxType other than exactly "E1" or "E2" returns
                 // without writing or reporting anything.

@@ -97,6 +97,9 @@ namespace BouquetEditorSuite
 				MyProject.Forms.FormMain.LoadProfil(MySettingsProperty.Settings.lastprofile);
 				return;
 			}
+			// A modal window disables the other open forms, the pages among them (mono).
+			foreach (Form page in Pages)
+				page.Enabled = true;
 			LoadOptions();
 			Restart = false;
 			TBError = false;
