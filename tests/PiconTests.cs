@@ -191,10 +191,11 @@ namespace BouquetEditorSuite.Tests
             Job(() => main.MI_CheckUnusedPicons.PerformClick(), "FormCheck", Check, "UnusedPiconCheck");
             foreach (ToolStripItem item in new ToolStripItem[] { main.MI_DeleteUnusedPicons, main.MI_ExportLocalPicons })
             {
-                Ui.Post(() => item.PerformClick());
+                bool done = false;
+                Ui.Post(() => { item.PerformClick(); done = true; });
                 Ui.WaitUntil(() => Ui.Windows("FormCheck").Count > 0);
                 Ui.Run(() => Ui.Windows("FormCheck")[0].Close());
-                Ui.WaitUntil(() => Ui.Windows("FormCheck").Count == 0);
+                Ui.WaitUntil(() => done);
             }
             Ui.Post(() => main.TS_CreatePicons.PerformClick());
             Ui.WaitUntil(() => Ui.Windows("FormSelect").Count > 0);
