@@ -206,12 +206,13 @@ namespace BouquetEditorSuite.Tests
         private static void ListAndImport(FormMain main)
         {
             // The menu item opens the satellite choice; cancelled, nothing is downloaded.
-            Ui.Post(() => main.MI_ImportData.PerformClick());
+            bool done = false;
+            Ui.Post(() => { main.MI_ImportData.PerformClick(); done = true; });
             Ui.WaitUntil(() => Ui.Windows("FormKOSImport").Count == 1);
             string[] rows = Ui.Run(() => MyProject.Forms.FormKOSImport.LV_KingOfSat.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text).ToArray());
             Assert.Equal(new[] { "19.2E Astra 1KR/1L/1M/1N", "13.0E Hot Bird 13B/13C/13E", "28.2E Astra 2E/2F/2G", "5.0W Eutelsat 5 West B" }, rows);
             Ui.Run(() => MyProject.Forms.FormKOSImport.DialogResult = DialogResult.Cancel);
-            Ui.WaitUntil(() => Ui.Windows("FormKOSImport").Count == 0);
+            Ui.WaitUntil(() => done);
             Assert.Empty(Ui.Windows("FormProgress"));
             // Import turns the checked satellites into page addresses. The pages themselves would be
             // loaded by W_DownloadData, which needs a browser engine mono does not have here.

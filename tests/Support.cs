@@ -73,10 +73,11 @@ namespace BouquetEditorSuite.Tests
             }
         }
 
-        // The open windows of a type, such as FormLog, or mono's message box ("MessageBoxForm").
+        // The open windows of a type, such as FormLog, or mono's message box ("MessageBoxForm"). A
+        // dialog counts until its ShowDialog has returned, so the next step never runs inside it.
         public static List<Form> Windows(string typeName)
         {
-            return Run(() => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == typeName && f.Visible).ToList());
+            return Run(() => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == typeName && (f.Visible || f.Modal)).ToList());
         }
 
         // Waits for a message box, closes it and returns its text.
