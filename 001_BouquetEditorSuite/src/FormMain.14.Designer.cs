@@ -400,11 +400,10 @@ namespace BouquetEditorSuite
             MI_ImportPicons.DropDownItems.Add(MI_ImportLocalPicons);
             MI_ExportPicons.DropDownItems.Add(MI_ExportLocalPicons);
             MI_Picons.DropDownItems.AddRange(new ToolStripItem[] { MI_CheckPicons, MI_CreatePicons, MI_ConvertPicons, MI_ClearPicons, MI_ImportPicons, MI_ExportPicons });
-            MI_ServiceBouquet.DropDownItems.Add(MI_FileFormatChange);
             MI_KingOfSat.DropDownItems.AddRange(new ToolStripItem[] { Mi_CreateSettings, MI_ImportData });
             MI_AirVideo.DropDownItems.AddRange(new ToolStripItem[] { MI_AirVideoExport, MI_AirVideoDelete });
             MI_BoxControl.DropDownItems.AddRange(new ToolStripItem[] { MI_Restart, MI_GuiRestart, MI_Standby, MI_DeepStandby });
-            MI_Functions.DropDownItems.AddRange(new ToolStripItem[] { MI_Symlinks, MI_Picons, MI_ServiceBouquet, MI_KingOfSat, MI_AirVideo, MI_BoxControl });
+            MI_Functions.DropDownItems.AddRange(new ToolStripItem[] { MI_Symlinks, MI_Picons, MI_FileFormatChange, MI_KingOfSat, MI_AirVideo, MI_BoxControl });
             MI_Help.DropDownItems.AddRange(new ToolStripItem[] { MI_Handbook, MI_About });
             MS_Menu.Items.AddRange(new ToolStripItem[] { MI_File, MI_Functions, MI_Help });
             MS_Menu.Name = "MS_Menu";
@@ -444,7 +443,7 @@ namespace BouquetEditorSuite
             MI_SetLanguage.DropDownItems.Add(MI_ChangeLanguage);
             MI_ServiceFunktions.DropDownItems.AddRange(new ToolStripItem[] { MI_NotUpdateChannel, MI_HideChannels, MI_EncryptedChannel, MI_SetCategory, MI_SetLanguage });
             CM_Service.Items.AddRange(new ToolStripItem[] {
-                MI_EditService, MI_NewChannel, MI_DeleteService, new ToolStripSeparator(),
+                MI_EditService, MI_NewChannel, MI_DeleteService, MI_ServiceBouquet, new ToolStripSeparator(),
                 MI_ServicePiconViewer, MI_ServicePiconUpload, MI_ServicePiconDelete, new ToolStripSeparator(),
                 MI_ServiceZapChannel, MI_ServiceStream, new ToolStripSeparator(), MI_ServiceFunktions });
             CM_Service.Name = "CM_Service";
