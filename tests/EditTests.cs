@@ -320,12 +320,13 @@ namespace BouquetEditorSuite.Tests
             Assert.True(Ui.Run(() => main.ViewBouquet.Columns["DGV_BouquetFlags"].Visible));
         }
 
-        // FormCreate in its CreateBouquet mode; an empty name makes a bouquet without a name.
+        // New bouquet > empty bouquet: FormCreate in its CreateBouquet mode; an empty name makes a
+        // bouquet without a name.
         private void CreateBouquet(string name)
         {
             // The last dialog's modal loop must have ended before the next one opens.
             Ui.WaitUntil(() => main.ViewBouquetList.SelectedNode.Parent != null && !MyProject.Forms.FormCreate.Modal, 10);
-            Ui.Post(() => Call("MI_NewBouquet_Click", main, EventArgs.Empty));
+            Ui.Post(() => main.MI_EmptyBouquet.PerformClick());
             Ui.WaitUntil(() => Ui.Windows("FormCreate").Count == 1, 10);
             Ui.Run(() => { MyProject.Forms.FormCreate.TB_Rename.Text = name; MyProject.Forms.FormCreate.B_Rename.PerformClick(); });
             Ui.WaitUntil(() => Ui.Windows("FormCreate").Count == 0);
@@ -370,17 +371,14 @@ namespace BouquetEditorSuite.Tests
         }
 
         [Fact]
-        public void EmptyAndRemoveEmptyBouquets()
+        public void RemoveEmptyBouquets()
         {
             SelectBouquet("userbouquet.news.tv");
-            Ui.Run(() => main.MI_EmptyBouquet.PerformClick());
-            Assert.Empty(Names("userbouquet.news.tv"));
-            Assert.Equal(0, Ui.Run(() => main.ViewBouquet.RowCount));
-            Assert.Equal("#NAME News\n\nSaved", Read(SaveLocal(), "userbouquet.news.tv").Replace("\r", "").Substring(0, 17));
+            CreateBouquet("Spare");
             Ui.Run(() => main.MI_RemoveEmptyBouquets.PerformClick());
-            Assert.Empty(Rows("bouquetindex", "file='userbouquet.news.tv'"));
-            Assert.Equal(1, Ui.Run(() => main.ViewBouquetList.Nodes[0].Nodes.Count));
-            Assert.Equal(2, Rows("bouquetindex", "").Length);
+            Assert.Empty(Rows("bouquetindex", "file='userbouquet.bef001.tv'"));
+            Assert.Equal(new[] { "Favourites (TV)", "News" }, Ui.Run(() => main.ViewBouquetList.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
+            Assert.Equal(3, Rows("bouquetindex", "").Length);
         }
 
         [Fact]

@@ -460,7 +460,7 @@ namespace BouquetEditorSuite
             CM_Bouquet.Name = "CM_Bouquet";
             CM_Bouquet.Opening += CM_Bouquet_Opening;
 
-            // CM_BouquetList
+            // CM_BouquetList; NewBouquet holds the kinds of new bouquet: an empty one and the automatic ones.
             MI_NewBouquet.DropDownItems.AddRange(new ToolStripItem[] {
                 MI_EmptyBouquet, new ToolStripSeparator(), MI_ProviderBouquet, MI_SatelliteBouquet, MI_CountryBouquet,
                 MI_CategoryBouquet, MI_NewChannelBoquet });
@@ -682,8 +682,7 @@ namespace BouquetEditorSuite
             MI_NotUpdateChannel.Click += MI_NotUpdateChannel_Click;
             MI_HideChannels.Click += MI_HideChannels_Click;
             MI_EncryptedChannel.Click += MI_EncryptedChannel_Click;
-            MI_NewBouquet.Click += MI_NewBouquet_Click;
-            MI_EmptyBouquet.Click += MI_EmptyBouquet_Click;
+            MI_EmptyBouquet.Click += MI_NewBouquet_Click;
             MI_RenameBouquet.Click += MI_RenameBouquet_Click;
             MI_DeleteBouquet.Click += MI_DeleteBouquet_Click;
             MI_SortBouquets.Click += MI_SortBouquets_Click;

@@ -216,18 +216,6 @@ namespace BouquetEditorSuite
         }
 
         // Removes every entry of the selected bouquet, with the alternatives it holds.
-        private void MI_EmptyBouquet_Click(object sender, EventArgs e)
-        {
-            TreeNode node = SelectedBouquet();
-            if (node == null)
-                return;
-            List<string> files = ChannelData.Tables["bouquet"].Select("filename='" + Quote(node.Tag) + "' AND alternativ<>''").Select(r => Convert.ToString(r["alternativ"])).ToList();
-            files.Insert(0, Convert.ToString(node.Tag));
-            RemoveEntries(files);
-            node.Nodes.Clear();
-            ReloadBouquet();
-        }
-
         // Sorts the bouquets of the selected root (or of the selected bouquet's root) by name,
         // ascending, then descending on the next call; the tree order becomes the index order.
         private void MI_SortBouquets_Click(object sender, EventArgs e)
