@@ -215,7 +215,6 @@ namespace BouquetEditorSuite
             }
         }
 
-        // Removes every entry of the selected bouquet, with the alternatives it holds.
         // Sorts the bouquets of the selected root (or of the selected bouquet's root) by name,
         // ascending, then descending on the next call; the tree order becomes the index order.
         private void MI_SortBouquets_Click(object sender, EventArgs e)
