@@ -518,7 +518,7 @@ namespace BouquetEditorSuite
 			System.DateTime result = start.Add(new TimeSpan(0, 0, unixTimestamp));
 			return result;
 		}
-		public int GetTimestamp(System.DateTime FromDateTime)
+		public static int GetTimestamp(System.DateTime FromDateTime)
 		{
 			var epoch = new System.DateTime(1970, 1, 1, 0, 0, 0);
 			var originalDate = FromDateTime;

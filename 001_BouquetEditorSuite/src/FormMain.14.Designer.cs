@@ -244,7 +244,8 @@ namespace BouquetEditorSuite
             BW_PiconImport = Worker(BW_PiconImport_DoWork, BW_PiconImport_ProgressChanged, BW_PiconImport_RunWorkerCompleted);
             BW_PiconUpload = Worker(BW_PiconUpload_DoWork, BW_PiconUpload_ProgressChanged, BW_PiconUpload_RunWorkerCompleted);
             BW_PiconExport = Worker(BW_PiconExport_DoWork, BW_PiconExport_ProgressChanged, BW_PiconExport_RunWorkerCompleted);
-            BW_UnusedPicons = Worker(BW_UnusedPicons_DoWork, BW_UnusedPicons_ProgressChanged, BW_UnusedPicons_RunWorkerCompleted);
+            // The unused-picon check reports like the picon check and ends in the same log.
+            BW_UnusedPicons = Worker(BW_UnusedPicons_DoWork, BW_PiconCheck_ProgressChanged, BW_PiconCheck_RunWorkerCompleted);
             BW_DeleteBouquet = Worker(BW_DeleteBouquet_DoWork, null, BW_DeleteBouquet_RunWorkerCompleted);
             TI_FadeIn = new System.Windows.Forms.Timer(components);
             TI_FadeOut = new System.Windows.Forms.Timer(components);

@@ -738,18 +738,10 @@ namespace BouquetEditorSuite
             }
         }
 
+        // SaveTimer's refresh time as FormInfoBar reckons its EPG times.
         public int GetTimestamp(DateTime FromDateTime)
         {
-            var epoch = new DateTime(1970, 1, 1, 0, 0, 0);
-            var originalDate = FromDateTime;
-            FromDateTime = FromDateTime.ToUniversalTime();
-            if (FromDateTime.Day != originalDate.Day)
-            {
-                int difference = checked(originalDate.Day - FromDateTime.Day);
-                FromDateTime = FromDateTime.AddDays(difference);
-            }
-            TimeSpan toNow = FromDateTime.Subtract(epoch);
-            return checked((int)Math.Round(Math.Abs(toNow.TotalSeconds)));
+            return FormInfoBar.GetTimestamp(FromDateTime);
         }
 
         // ================================================================

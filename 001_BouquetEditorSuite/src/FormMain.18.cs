@@ -105,12 +105,7 @@ namespace BouquetEditorSuite
                         File.Move(files[k], target);
                         key = restore ? "PiconRestored" : "PiconDeleted";
                     }
-                    DataRow log = logdata.Tables["log"].NewRow();
-                    log["rowid"] = k;
-                    log["date"] = DateTime.Now;
-                    log["error"] = Language.GetString(key);
-                    log["description"] = Language.GetString(key + "Description").Replace("%N", relative);
-                    logdata.Tables["log"].Rows.Add(log);
+                    AddPiconLog(logdata, k, key, relative);
                 }
             }
             catch (Exception ex)
@@ -126,27 +121,6 @@ namespace BouquetEditorSuite
         private void BW_UnusedPicons_DoWork(object sender, DoWorkEventArgs e)
         {
             UnusedPicons((List<string>)e.Argument);
-        }
-
-        private void BW_UnusedPicons_ProgressChanged(object sender, ProgressChangedEventArgs e)
-        {
-            // 0 carries the file count, the others the file in hand.
-            if (e.ProgressPercentage == 0)
-            {
-                MyProject.Forms.FormProgress.P_Status.Maximum = Conversions.ToInteger(e.UserState);
-            }
-            else
-            {
-                MyProject.Forms.FormProgress.P_Status.PerformStep();
-                MyProject.Forms.FormProgress.LB_Status.Text = Conversions.ToString(e.ProgressPercentage) + "/" + Conversions.ToString(MyProject.Forms.FormProgress.P_Status.Maximum);
-                MyProject.Forms.FormProgress.LB_Details.Text = Language.GetString("Checking") + " " + Path.GetFileName(Conversions.ToString(e.UserState));
-            }
-        }
-
-        private void BW_UnusedPicons_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-        {
-            MyProject.Forms.FormProgress.Close();
-            MyProject.Forms.FormLog.ShowDialog();
         }
 
         // The file name (without .png) of a service or bouquet row's picon: the channel name with
@@ -223,16 +197,16 @@ namespace BouquetEditorSuite
                     if (File.Exists(picon))
                     {
                         CopyPicon(picon, types[3] + "/" + name + ".png");
-                        AddExportLog(logdata, k, "PiconExported", name);
+                        AddPiconLog(logdata, k, "PiconExported", name + ".png");
                         if (MySettingsProperty.Settings.symlinktype)
                         {
                             CopyPicon(picon, types[3] + "/" + other + ".png");
-                            AddExportLog(logdata, k, "SymlinkExported", other);
+                            AddPiconLog(logdata, k, "SymlinkExported", other + ".png");
                         }
                     }
                     else
                     {
-                        AddExportLog(logdata, k, "PiconNotFound", name);
+                        AddPiconLog(logdata, k, "PiconNotFound", name + ".png");
                     }
                 }
                 SymlinkSort.RemoveFilter();
@@ -247,13 +221,14 @@ namespace BouquetEditorSuite
             logdata.WriteXml(logpath);
         }
 
-        private void AddExportLog(DataSet logdata, int rowid, string key, string name)
+        // A log row: the text of key, and that of key + "Description" naming the picon file.
+        private void AddPiconLog(DataSet logdata, int rowid, string key, string file)
         {
             DataRow log = logdata.Tables["log"].NewRow();
             log["rowid"] = rowid;
             log["date"] = DateTime.Now;
             log["error"] = Language.GetString(key);
-            log["description"] = Language.GetString(key + "Description").Replace("%N", name + ".png");
+            log["description"] = Language.GetString(key + "Description").Replace("%N", file);
             logdata.Tables["log"].Rows.Add(log);
         }
 
