@@ -395,6 +395,10 @@ namespace BouquetEditorSuite.Tests
             string index = Read(SaveLocal(), "bouquets.tv");
             Assert.True(index.IndexOf("news.tv") < index.IndexOf("favourites.tv") && index.IndexOf("favourites.tv") < index.IndexOf("bef001.tv"));
             Assert.Equal("0", Rows("bouquetindex", "file='userbouquet.favourites.radio'")[0]["index"]);
+            // After sorting, a new bouquet still goes after the selected one.
+            SelectBouquet("userbouquet.news.tv");
+            CreateBouquet("Zoo");
+            Assert.Equal(new[] { "News", "Zoo", "Favourites (TV)", "Arts" }, Ui.Run(() => main.ViewBouquetList.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
         }
 
         [Fact]

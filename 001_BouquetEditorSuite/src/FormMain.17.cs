@@ -227,7 +227,9 @@ namespace BouquetEditorSuite
             Sorting = true;
             ViewBouquetList.TreeViewNodeSorter = new NodeSorter(root, treesorting);
             ViewBouquetList.Sort();
+            // Sort() leaves the tree Sorted, which would put later nodes in name order.
             ViewBouquetList.TreeViewNodeSorter = null;
+            ViewBouquetList.Sorted = false;
             ViewBouquetList.SelectedNode = selected;
             Sorting = false;
             SaveBouquetIndex();
