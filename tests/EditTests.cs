@@ -243,6 +243,21 @@ namespace BouquetEditorSuite.Tests
         }
 
         [Fact]
+        public void NewServiceIdAndTypeGoToEveryEntryOfTheService()
+        {
+            SelectServices(ServiceRow("Delta HD", "8449"));
+            Ui.Post(() => main.MI_EditService.PerformClick());
+            Ui.WaitUntil(() => Ui.Windows("FormDetails").Count == 1);
+            FormDetails details = Ui.Run(() => MyProject.Forms.FormDetails);
+            Ui.WaitUntil(() => details.TB_Name.Text == "Delta HD", 10);
+            Ui.Run(() => { details.TB_ServiceID.Text = "8500"; details.TB_ServiceType.Text = "1"; details.B_Save.PerformClick(); });
+            Ui.WaitUntil(() => Ui.Windows("FormDetails").Count == 0);
+            Assert.Empty(Ui.Windows("MessageBoxForm"));
+            Assert.Equal(2, Rows("bouquet", "serviceid='8500' AND servicetype='1'").Length);
+            Assert.Contains("#SERVICE 1:0:1:2134:1A2C:13E:820000:0:0:0", Read(SaveLocal(), "userbouquet.news.tv"));
+        }
+
+        [Fact]
         public void DeleteServiceTakesItsBouquetEntries()
         {
             SelectServices(ServiceRow("Delta HD", "8449"));
@@ -350,6 +365,9 @@ namespace BouquetEditorSuite.Tests
             SelectBouquet("userbouquet.news.tv");
             Ui.Run(() => main.MI_RenameBouquet.PerformClick());
             TreeNode node = Ui.Run(() => main.ViewBouquetList.SelectedNode);
+            // An edit ended without a new text (Escape) keeps the name.
+            Ui.Run(() => Call("ViewBouquetList_AfterLabelEdit", main.ViewBouquetList, new NodeLabelEditEventArgs(node)));
+            Assert.Equal("News", Rows("bouquetindex", "file='userbouquet.news.tv'")[0]["name"]);
             Ui.Run(() => Call("ViewBouquetList_AfterLabelEdit", main.ViewBouquetList, new NodeLabelEditEventArgs(node, "Headlines")));
             Assert.Equal("Headlines", Rows("bouquetindex", "file='userbouquet.news.tv'")[0]["name"]);
             Assert.StartsWith("#NAME Headlines", Read(SaveLocal(), "userbouquet.news.tv"));
@@ -416,6 +434,16 @@ namespace BouquetEditorSuite.Tests
             Ui.Run(() => { main.TB_TypeFilter.Text = "1,25"; main.MI_ProviderBouquet.PerformClick(); });
             Assert.Equal(new[] { "Alpha HD", "Alpha SD", "Alpha HD" }, Names(Rows("bouquetindex", "name='Sample Media'")[0]["file"].ToString()));
             Assert.Equal(6, Rows("bouquetindex", "").Length);
+        }
+
+        [Fact]
+        public void SatelliteBouquetsTakeTheSatelliteNameOrTheOrbitalPosition()
+        {
+            Ui.Run(() => { main.ChannelData.Tables["service"].Select("serviceid='8001'")[0]["satname"] = DBNull.Value; main.TB_TypeFilter.Text = "1,25"; main.MI_SatelliteBouquet.PerformClick(); });
+            Func<string, List<string>> names = bouquet => Names(Rows("bouquetindex", "name='" + bouquet + "'")[0]["file"].ToString());
+            Assert.Equal(new[] { "Alpha HD", "Alpha SD" }, names("19.2E Sample Sat A"));
+            Assert.Equal(new[] { "Delta HD", "Alpha HD" }, names("13.0E Sample Sat B"));
+            Assert.Equal(new[] { "Gamma TV" }, names("13.0E"));
         }
 
         [Fact]

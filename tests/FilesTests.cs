@@ -171,6 +171,48 @@ namespace BouquetEditorSuite.Tests
         }
 
         [Fact]
+        public void FailedOpenLeavesTheFileAndNoCurrentList()
+        {
+            string lamedb = Path.Combine(Copy("settings"), "lamedb");
+            Ui.Run(() => MySettingsProperty.Settings.lastsourcefile = lamedb);
+            Ui.Post(() => Call("LoadList", lamedb));
+            Assert.Contains("DecryptFileError", Ui.DismissMessage());
+            Job(() => { });
+            Assert.Equal("", Ui.Run(() => MySettingsProperty.Settings.lastsourcefile));
+        }
+
+        [Fact]
+        public void FailedDownloadKeepsTheOpenList()
+        {
+            FormMain main = Ui.Main;
+            Open(Copy("settings"));
+            string list = Ui.Run(() => MySettingsProperty.Settings.lastsourcefile);
+            // Nothing listens on port 1, so the download fails before any file comes.
+            string profile = "Closed†127.0.0.1†1†root†wrong†1†127.0.0.1†80†0†0†1†root†wrong†0†0†0†E2†E2A†/etc/enigma2/†/etc/enigma2/†F†/var/etc/picon/†/etc/tuxbox/";
+            try
+            {
+                Ui.Run(() => { MySettingsProperty.Settings.networkprofiles.Add(profile); main.LoadProfiles(); });
+                Ui.Post(() => main.MI_OpenFile.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Closed").PerformClick());
+                Assert.Contains("ConnectionError", Ui.DismissMessage());
+                Job(() => { });
+                Assert.Equal("Channels: 7/7", Ui.Run(() => main.ST_Channels.Text));
+                Assert.Equal(2, Ui.Run(() => main.ViewBouquetList.Nodes[0].Nodes.Count));
+                Assert.Equal(list, Ui.Run(() => MySettingsProperty.Settings.lastsourcefile));
+            }
+            finally
+            {
+                Ui.Run(() =>
+                {
+                    MySettingsProperty.Settings.networkprofiles.Remove(profile);
+                    MySettingsProperty.Settings.lastprofile = "Default";
+                    main.LoadProfiles();
+                    main.LoadProfil("Default");
+                    main.ClearFile();
+                });
+            }
+        }
+
+        [Fact]
         public void FolderWithoutServiceFileIsRefused()
         {
             FormMain main = Ui.Main;

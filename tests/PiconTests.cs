@@ -142,6 +142,22 @@ namespace BouquetEditorSuite.Tests
         }
 
         [Fact]
+        public void CheckPiconsOfTheBouquetsTakesEachEntryAndSkipsMarkers()
+        {
+            Ui.Run(() =>
+            {
+                main.ChannelData.Tables["bouquet"].Rows.Add("userbouquet.fav.tv", "", "64", "Marker", "1", "0", "0", "0", "0", "0", "0", "", null, "");
+                main.ChannelData.Tables["bouquet"].Rows.Add("userbouquet.news.tv", "Good One", "0", "Good One", "1", "101", "1025", "1", "12582912", "0", "192", "", null, "");
+            });
+            List<string> log = Job(() => main.MI_CheckPicons.PerformClick(), "FormCheck", f =>
+            {
+                ((FormCheck)f).CB_ServiceType.SelectedIndex = 1;
+                Check(f);
+            }, "PiconCheck");
+            Assert.Equal(new[] { "0 PiconOK", "1 BadSize", "1 PiconOK", "2 BadColorDepth", "2 PiconOK", "3 SymlinkOK", "5 PiconOK" }, log);
+        }
+
+        [Fact]
         public void CheckSymlinksDropsTheBrokenLink()
         {
             List<string> log = Job(() => main.TS_CheckSymlinks.PerformClick(), null, null, "SymlinkCheck");

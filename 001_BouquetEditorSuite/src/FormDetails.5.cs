@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Resources;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -149,11 +150,13 @@ namespace BouquetEditorSuite
                 // old values. Single quotes are doubled to keep each value a valid filter literal.
                 MyProject.Forms.FormMain.BouquetSort.Filter = "serviceid='" + id.Replace("'", "''") + "' AND servicetype='" + type.Replace("'", "''") + "' AND transponderid='" + TB_TransponderID.Text.Replace("'", "''") + "' and networkid='" + TB_NetworkID.Text.Replace("'", "''") + "' AND namespace='" + TB_Namespace.Text.Replace("'", "''") + "'";
                 int LastIndex = checked(MyProject.Forms.FormMain.BouquetSort.Count - 1);
+                // A written row leaves the filtered view, so the rows are taken before they change.
+                DataRowView[] BouquetRows = MyProject.Forms.FormMain.BouquetSort.Cast<DataRowView>().ToArray();
 
                 for (int i = 0; i <= LastIndex; i = checked(i + 1))
                 {
-                    ((DataRowView)MyProject.Forms.FormMain.BouquetSort[i])["servicetype"] = TB_ServiceType.Text;
-                    ((DataRowView)MyProject.Forms.FormMain.BouquetSort[i])["serviceid"] = TB_ServiceID.Text;
+                    BouquetRows[i]["servicetype"] = TB_ServiceType.Text;
+                    BouquetRows[i]["serviceid"] = TB_ServiceID.Text;
                 }
                 // Restore the main form's own filter after the temporary narrowing.
                 MyProject.Forms.FormMain.BouquetSort.Filter = OldFilter;

@@ -255,9 +255,8 @@ namespace BouquetEditorSuite
                             }
                             else
                             {
-                                // This branch stores the name in the form's SatXML field and
-                                // leaves SBouquetFileName unchanged.
-                                SatXML = Conversions.ToString(ChannelData.Tables["service"].Rows[Counter]["satname"]);
+                                // The satellite's name from satellites.xml names the bouquet.
+                                SBouquetFileName = Conversions.ToString(ChannelData.Tables["service"].Rows[Counter]["satname"]);
                             }
 
                             // Type 2 goes to Radio and all other types to TV. A non-numeric filter

@@ -56,7 +56,7 @@ namespace BouquetEditorSuite
         private string treesorting;
         private List<string> LanguageList, LanguageListO, GenreList, GenreListO, newrowdetails, newTransponderlist, removelist, Transponder, TransponderDetails, S2List, Types;
         private Dictionary<string, string> transponderlist, BouquetList;
-        private string FindString, SatXML, E1Path, SelectType;
+        private string FindString, E1Path, SelectType;
         private XmlDocument XML_Doc;
         private bool Loaded, downloaded, ExportPiconInside;
         public Image NoImage;
@@ -456,7 +456,6 @@ namespace BouquetEditorSuite
 
         private void LoadList(string file)
         {
-            MySettingsProperty.Settings.lastsourcefile = file;
             ClearFile();
             BW_LoadFiles.RunWorkerAsync(file);
             MyProject.Forms.FormProgress.ProgressType = "LoadFile";
@@ -467,6 +466,8 @@ namespace BouquetEditorSuite
         {
             string xml = DecryptData(Conversions.ToString(e.Argument), ListKey, ListIvLength);
             ExportData = ChannelData.Clone();
+            // The file becomes the current list once it has loaded; until then the list is a new one.
+            MySettingsProperty.Settings.lastsourcefile = xml != null ? Conversions.ToString(e.Argument) : "";
             if (xml != null)
             {
                 ExportData.ReadXml(xml);

@@ -33,9 +33,6 @@ namespace BouquetEditorSuite
                 return;
             }
             downloaded = download;
-            // The list takes the folder's name, so uploads and timers use Services\<name>\.
-            MySettingsProperty.Settings.lastsourcefile = Path.Combine(MySettingsProperty.Settings.bouqueteditorpath, "Services", Path.GetFileName(dir.TrimEnd('/', '\\')) + ".bef");
-            ClearFile();
             BW_ParseFiles.RunWorkerAsync(dir);
             MyProject.Forms.FormProgress.ProgressType = "ParseFile";
             MyProject.Forms.FormProgress.ShowDialog();
@@ -93,6 +90,8 @@ namespace BouquetEditorSuite
                 return;
             }
             MySettingsProperty.Settings.lastservicefile = file;
+            // The list takes the folder's name, so uploads and timers use Services\<name>\.
+            MySettingsProperty.Settings.lastsourcefile = Path.Combine(MySettingsProperty.Settings.bouqueteditorpath, "Services", Path.GetFileName(dir.TrimEnd('/', '\\')) + ".bef");
             BoxType = Path.GetFileName(file) == "services" ? "E1" : "E2";
             foreach (List<string> list in new[] { tmpTransponderList, tmpServiceList, tmpSubServiceList, tmpBonquetList, tmpBonquetIndexList, tmpAlternativList, tmpAlternativIndex, tmptimerlist })
                 list.Clear();
@@ -274,10 +273,17 @@ namespace BouquetEditorSuite
 
         private void BW_ParseFiles_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // Without files to read (a failed download) the open list stays.
+            if (e.Error == null && e.Result != null)
+            {
+                ExportData = new DataSet();
+                MyProject.Forms.FormProgress.Close();
+                Interaction.MsgBox(Language.GetString(Conversions.ToString(e.Result)), MsgBoxStyle.Critical, Language.GetString("Error"));
+                return;
+            }
+            ClearFile();
             // Filled like a loaded list: tree, picons, filters and counts.
             BW_LoadFiles_RunWorkerCompleted(sender, e);
-            if (e.Error == null && e.Result != null)
-                Interaction.MsgBox(Language.GetString(Conversions.ToString(e.Result)), MsgBoxStyle.Critical, Language.GetString("Error"));
         }
 
         private void MI_OpenFileBox_Click(object sender, EventArgs e)

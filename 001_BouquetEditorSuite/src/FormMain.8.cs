@@ -203,16 +203,16 @@ namespace BouquetEditorSuite
                 }
                 else
                 {
-                    // Get services
-                    CheckSort.RemoveFilter();
+                    // Get bouquet entries
+                    CheckBouquetSort.RemoveFilter();
                     if (BouquetEditorSuite.My.MySettings.Default.channelfilter)
                     {
-                        CheckSort.Filter = filterstring;
+                        CheckBouquetSort.Filter = filterstring;
                     }
 
-                    BW_PiconCheck.ReportProgress(0, CheckSort.Count);
+                    BW_PiconCheck.ReportProgress(0, CheckBouquetSort.Count);
                     int rowstart = 0;
-                    int rowend = CheckSort.Count - 1;
+                    int rowend = CheckBouquetSort.Count - 1;
                     int j = rowstart;
                     for (; j <= rowend; j += 1)
                     {
@@ -221,11 +221,11 @@ namespace BouquetEditorSuite
                         {
                             // Unlike the Service branch, this pattern also replaces dots. With
                             // replacechar "_", the name A.B gives A_B.png here, but A.B.png there.
-                            picon = BouquetEditorSuite.My.MySettings.Default.bouqueteditorpath + @"\Picons\" + types[0] + @"\" + types[1] + @"\" + Regex.Replace(Conversions.ToString(NewLateBinding.LateGet(CheckSort[j], null, "row", new object[] { "name" }, null, null, null)), "[\\:.*?\"<>|]", BouquetEditorSuite.My.MySettings.Default.replacechar) + ".png";
+                            picon = BouquetEditorSuite.My.MySettings.Default.bouqueteditorpath + @"\Picons\" + types[0] + @"\" + types[1] + @"\" + Regex.Replace(Conversions.ToString(NewLateBinding.LateGet(CheckBouquetSort[j], null, "row", new object[] { "name" }, null, null, null)), "[\\:.*?\"<>|]", BouquetEditorSuite.My.MySettings.Default.replacechar) + ".png";
                         }
                         else // By Reference
                         {
-                            string[] serviceid = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(NewLateBinding.LateGet(CheckSort[j], null, "row", new object[] { "servicetype" }, null, null, null) + ":", NewLateBinding.LateGet(CheckSort[j], null, "row", new object[] { "serviceid" }, null, null, null)) + ":", NewLateBinding.LateGet(CheckSort[j], null, "row", new object[] { "transponderid" }, null, null, null)) + ":", NewLateBinding.LateGet(CheckSort[j], null, "row", new object[] { "networkid" }, null, null, null)) + ":", NewLateBinding.LateGet(CheckSort[j], null, "row", new object[] { "namespace" }, null, null, null))).Split(':');
+                            string[] serviceid = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(Operators.ConcatenateObject(NewLateBinding.LateGet(CheckBouquetSort[j], null, "row", new object[] { "servicetype" }, null, null, null) + ":", NewLateBinding.LateGet(CheckBouquetSort[j], null, "row", new object[] { "serviceid" }, null, null, null)) + ":", NewLateBinding.LateGet(CheckBouquetSort[j], null, "row", new object[] { "transponderid" }, null, null, null)) + ":", NewLateBinding.LateGet(CheckBouquetSort[j], null, "row", new object[] { "networkid" }, null, null, null)) + ":", NewLateBinding.LateGet(CheckBouquetSort[j], null, "row", new object[] { "namespace" }, null, null, null))).Split(':');
                             string reference = MakeReference(serviceid);
                             picon = BouquetEditorSuite.My.MySettings.Default.bouqueteditorpath + @"\Picons\" + types[0] + @"\" + types[1] + @"\" + reference + ".png";
                         }
@@ -234,7 +234,7 @@ namespace BouquetEditorSuite
                         // where it is 64 gets no file check and no log entry, but still advances
                         // the progress counter. A value that is not numeric throws and ends the
                         // whole run in the catch block.
-                        string NumberType = Conversions.ToString(NewLateBinding.LateGet(CheckSort[j], null, "row", new object[] { 2 }, null, null, null));
+                        string NumberType = Conversions.ToString(NewLateBinding.LateGet(CheckBouquetSort[j], null, "row", new object[] { 2 }, null, null, null));
                         BW_PiconCheck.ReportProgress(j + 1, picon);
                         if (Conversions.ToDouble(NumberType) != 64)
                         {

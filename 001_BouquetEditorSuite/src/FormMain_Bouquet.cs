@@ -299,7 +299,8 @@ namespace BouquetEditorSuite
                 // as its name.
                 if (Operators.ConditionalCompareObjectEqual(file, e.Node.Tag, false))
                 {
-                    ChannelData.Tables["bouquetindex"].Rows[i]["name"] = e.Label;
+                    // An edit that ends without a new text (Escape) has no label and keeps the name.
+                    ChannelData.Tables["bouquetindex"].Rows[i]["name"] = e.Label ?? e.Node.Text;
                     break;
                 }
             }
