@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -178,6 +179,16 @@ namespace BouquetEditorSuite.Tests
                 Assert.Equal("News, weather and sport of the day.", stream.EPGBar.LB_EventDescription.Text);
                 Assert.True(stream.TI_Update.Enabled);
             });
+            // On screen: the skin's navy behind the channel name's white text.
+            Ui.WaitUntil(() =>
+            {
+                var name = stream.InfoBar.LB_ChannelName;
+                var shot = new Bitmap(name.Width, name.Height);
+                using (Graphics g = Graphics.FromImage(shot))
+                    g.CopyFromScreen(name.PointToScreen(Point.Empty), Point.Empty, shot.Size);
+                return shot.GetPixel(0, 0).ToArgb() == Color.FromArgb(16, 31, 63).ToArgb()
+                    && Enumerable.Range(0, shot.Width).Any(x => shot.GetPixel(x, shot.Height / 2).ToArgb() == Color.White.ToArgb());
+            }, 10);
             Close(stream);
         }
 
