@@ -460,6 +460,17 @@ namespace BouquetEditorSuite.Tests
         }
 
         [Fact]
+        public void AlternativeFromTheClickedEntry()
+        {
+            // The entry goes into a new alternatives file; a placeholder line takes its place.
+            Ui.Run(() => { main.RowIndex = 2; main.MI_AlternativCreate.PerformClick(); });
+            Assert.Equal("alternatives.DeltaHD.tv", Ui.Run(() => main.ViewBouquetList.SelectedNode.Tag));
+            string dir = SaveLocal();
+            Assert.Contains("#SERVICE 1:0:19:2101:1A2C:13E:820000:0:0:0", Read(dir, "alternatives.DeltaHD.tv"));
+            Assert.Contains("FROM BOUQUET \"alternatives.DeltaHD.tv\" ORDER BY bouquet\n#SERVICE 1:64:1:0:0:0:0:0:0:0\n#DESCRIPTION SD", Read(dir, "userbouquet.favourites.tv").Replace("\r", ""));
+        }
+
+        [Fact]
         public void RenameChannelInItsCell()
         {
             Ui.Run(() =>

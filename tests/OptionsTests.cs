@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -272,6 +273,30 @@ namespace BouquetEditorSuite.Tests
                 S.hdpiconsize = new Size(220, 132);
                 main.ReloadOptions();
             });
+        }
+
+        // RefreshService adds the first service of each transponder (type 2 left out) with its picon;
+        // DeleteRefresh takes the entries out of the list.
+        [Fact]
+        public void EpgRefreshEntriesFromTheServices()
+        {
+            FormMain main = Ui.Main;
+            Func<DataRow[]> entries = () => Ui.Run(() => main.ChannelData.Tables["bouquet"].Select("filename='EPGRefresh'"));
+            Ui.Run(() => { S.epgrefresh = true; main.ReloadOptions(); });
+            Ui.Post(() => main.OpenSettings(Path.Combine(Ui.TestData, "settings"), false));
+            Ui.WaitUntil(() => !MyProject.Forms.FormProgress.Visible && main.ChannelData.Tables["bouquet"].Rows.Count > 0);
+            Ui.Run(() => main.ViewBouquetList.SelectedNode = main.ViewBouquetList.Nodes[2]);
+            Ui.WaitUntil(() => !main.BW_BouquetIndex.IsBusy);
+            int before = entries().Length;
+            Ui.Post(() => main.MI_RefreshService.PerformClick());
+            Ui.WaitUntil(() => Ui.Windows("MessageBoxForm").Count > 0 || entries().Length > before);
+            Assert.Empty(Ui.Windows("MessageBoxForm"));
+            // 102 is the entry of the sample's epg_refresh timer.
+            Assert.Equal(new[] { 101, 102, 8001, 8449 }, entries().Select(r => int.Parse(r["serviceid"].ToString())).OrderBy(id => id));
+            Assert.All(entries(), r => Assert.IsType<byte[]>(r["piconfile"]));
+            Ui.Run(() => main.MI_DeleteRefresh.PerformClick());
+            Assert.Empty(entries());
+            Ui.Run(() => { main.ClearFile(); S.epgrefresh = false; S.lastsourcefile = ""; main.ReloadOptions(); });
         }
 
         // Refresh rows are made per transponder of the bouquets; on upload SaveTimer replaces the

@@ -67,7 +67,7 @@ namespace BouquetEditorSuite
             // Removes from the highest index down, so the earlier collected indexes are still
             // valid when they are reached.
             for (int j = loopTo2; j >= 0; j -= 1)
-                ViewBouquet.Rows.RemoveAt(Conversions.ToInteger(removelist[j]));
+                BouquetSort.RemoveAt(Conversions.ToInteger(removelist[j]));
             SetStatus();
         }
 
@@ -75,7 +75,7 @@ namespace BouquetEditorSuite
         {
             int loopTo = ViewBouquet.Rows.Count - 1;
             for (int i = loopTo; i >= 0; i -= 1)
-                ViewBouquet.Rows.RemoveAt(i);
+                BouquetSort.RemoveAt(i);
             SetStatus();
         }
 

@@ -126,7 +126,11 @@ namespace BouquetEditorSuite
             {
                 var column = new DataColumn(name);
                 if (name == "piconfile")
+                {
                     column.DataType = typeof(byte[]);
+                    // FormDetails puts Images into the bound picon cells; .NET's grid stored them as bytes, mono's does not.
+                    table.ColumnChanging += (s, e) => { if (e.Column == column && e.ProposedValue is Image) e.ProposedValue = new ImageConverter().ConvertTo(e.ProposedValue, typeof(byte[])); };
+                }
                 table.Columns.Add(column);
                 columns.Add(column);
             }

@@ -87,6 +87,10 @@ namespace BouquetEditorSuite
             foreach (string style in new[] { "HD", "SD", "3D" })
                 foreach (string type in new[] { "Name", "Reference" })
                     Directory.CreateDirectory(path + "\\Picons\\" + style + "\\" + type);
+            // The blank templates and default picon that the picon code reads are shipped like the skins.
+            foreach (string blank in new[] { "\\Templates\\None.png", "\\Backgrounds\\None.png", "\\Picons\\Default Picon.png" })
+                if (!File.Exists(path + blank) && File.Exists(Application.StartupPath + blank))
+                    File.Copy(Application.StartupPath + blank, path + blank);
             Language = new LanguageStandIn.KeyNameResourceManager();
             NoImage = new Bitmap(1, 1);
             if (File.Exists(path + "\\Templates\\None.png"))

@@ -171,7 +171,7 @@ namespace BouquetEditorSuite
             {
                 SplitService(tmpServiceList[k].Split(':'));
                 S_Provider = "";
-                F_Flag = "";
+                F_Flag = "0";
                 SplitOther(tmpServiceList[k + 2].Split(','));
                 row = ExportData.Tables["service"].NewRow();
                 row["name"] = tmpServiceList[k + 1];

@@ -362,7 +362,7 @@ namespace BouquetEditorSuite
             dataRow["filename"] = RuntimeHelpers.GetObjectValue(treeNode.Tag);
             // The insert position is the view's row count taken before the clicked row is removed.
             ChannelData.Tables["bouquet"].Rows.InsertAt(dataRow, ViewBouquet.Rows.Count);
-            ViewBouquet.Rows.RemoveAt(RowIndex);
+            BouquetSort.RemoveAt(RowIndex);
 
             // A placeholder takes the removed channel's place in the bouquet, with fixed picon,
             // flags and type values. Its alternativ points at the group file, which is what the
@@ -382,10 +382,11 @@ namespace BouquetEditorSuite
             dataRow["filename"] = RuntimeHelpers.GetObjectValue(ViewBouquetList.SelectedNode.Tag);
             dataRow["alternativ"] = RuntimeHelpers.GetObjectValue(treeNode.Tag);
             ChannelData.Tables["bouquet"].Rows.InsertAt(dataRow, RowIndex);
+            // The new rows get their picons first: selecting the node can paint them at once.
+            ReCheckBouquetPicon();
 
             ViewBouquetList.SelectedNode = treeNode;
             ViewBouquetList.Select();
-            ReCheckBouquetPicon();
         }
 
         // ================================================================
@@ -443,7 +444,7 @@ namespace BouquetEditorSuite
                 // be visited.
                 for (int i = ViewBouquet.RowCount - 1; i >= 0; i += -1)
                 {
-                    ViewBouquet.Rows.RemoveAt(i);
+                    BouquetSort.RemoveAt(i);
                 }
             }
 
