@@ -60,6 +60,8 @@ namespace BouquetEditorSuite.Tests
 
         public void Dispose()
         {
+            // The bouquet worker reads the tables that ClearFile empties.
+            Ui.WaitUntil(() => !main.BW_BouquetIndex.IsBusy);
             Ui.Run(() =>
             {
                 main.ClearFile();
