@@ -41,6 +41,19 @@ namespace BouquetEditorSuite.Tests
             Job(() => Ui.Main.OpenSettings(dir, false));
         }
 
+        // Takes a test's profile out again, back on Default, with the list cleared.
+        private static void RemoveProfile(string profile)
+        {
+            Ui.Run(() =>
+            {
+                MySettingsProperty.Settings.networkprofiles.Remove(profile);
+                MySettingsProperty.Settings.lastprofile = "Default";
+                Ui.Main.LoadProfiles();
+                Ui.Main.LoadProfil("Default");
+                Ui.Main.ClearFile();
+            });
+        }
+
         private static string Rows(string table, params string[] columns)
         {
             return Ui.Run(() => string.Join("\n", Ui.Main.ChannelData.Tables[table].Rows.Cast<DataRow>().Select(r => string.Join("|", columns.Select(c => Convert.ToString(r[c]))))));
@@ -201,14 +214,7 @@ namespace BouquetEditorSuite.Tests
             }
             finally
             {
-                Ui.Run(() =>
-                {
-                    MySettingsProperty.Settings.networkprofiles.Remove(profile);
-                    MySettingsProperty.Settings.lastprofile = "Default";
-                    main.LoadProfiles();
-                    main.LoadProfil("Default");
-                    main.ClearFile();
-                });
+                RemoveProfile(profile);
             }
         }
 
@@ -258,14 +264,7 @@ namespace BouquetEditorSuite.Tests
             finally
             {
                 box.Kill();
-                Ui.Run(() =>
-                {
-                    MySettingsProperty.Settings.networkprofiles.Remove(profile);
-                    MySettingsProperty.Settings.lastprofile = "Default";
-                    main.LoadProfiles();
-                    main.LoadProfil("Default");
-                    main.ClearFile();
-                });
+                RemoveProfile(profile);
             }
         }
     }
