@@ -103,6 +103,7 @@ namespace BouquetEditorSuite
                 Style = BouquetEditorSuite.My.MySettingsProperty.Settings.mainpiconstyle;
                 Type = BouquetEditorSuite.My.MySettingsProperty.Settings.mainpicontype;
                 CD_Change.Color = BouquetEditorSuite.My.MySettingsProperty.Settings.piconbgcolor;
+                P_Color.BackColor = CD_Change.Color;
                 TB_Size.Text = BouquetEditorSuite.My.MySettingsProperty.Settings.videosize1.Width + ";" + BouquetEditorSuite.My.MySettingsProperty.Settings.videosize1.Height;
                 // Must run before the selections below. Setting SelectedIndex raises the handlers
                 // that call MakePicon, and MakePicon reads ThumbnailFile.
