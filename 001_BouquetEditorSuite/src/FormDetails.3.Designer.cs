@@ -141,7 +141,8 @@ namespace BouquetEditorSuite
                                 }
 
                                 My.MyProject.Forms.FormMain.SymlinkData.WriteXml(My.MySettingsProperty.Settings.bouqueteditorpath + @"\Picons\symlinks.xml");
-                                IO.File.Delete(moveto);
+                                if (IO.File.Exists(moveto))
+                                    IO.File.Delete(moveto);
                                 if (link)
                                 {
                                     My.MyProject.Forms.FormMain.SymlinkSort.RemoveFilter();
@@ -204,6 +205,11 @@ namespace BouquetEditorSuite
                                     if (IO.File.Exists(moveto))
                                     {
                                         IO.File.Delete(moveto);
+                                    }
+
+                                    if (!IO.Directory.Exists(IO.Path.GetDirectoryName(moveto)))
+                                    {
+                                        IO.Directory.CreateDirectory(IO.Path.GetDirectoryName(moveto));
                                     }
 
                                     IO.File.Copy(filename, moveto, true);
