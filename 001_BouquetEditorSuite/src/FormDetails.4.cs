@@ -167,6 +167,8 @@ namespace BouquetEditorSuite
                                 // "Unknown".
                                 L_Bouquet.Items[item].Text = Language.GetString("Unknown");
                             }
+                            MyProject.Forms.FormMain.ExportSort.RemoveFilter();
+                            MyProject.Forms.FormMain.ExportSort.DataSource = MyProject.Forms.FormMain.ChannelData.Tables["bouquetindex"].Copy();
                         }
                     }
                     else
@@ -488,7 +490,7 @@ namespace BouquetEditorSuite
                     else if (string.Compare(bandwidthText, Language.GetString("Auto"), false) == 0)
                         bandwidth = "3";
 
-                    string codeRateHP = MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_CodeRateLP"].Value.ToString();
+                    string codeRateHP = MyProject.Forms.FormMain.ViewService.Rows[RowIndex].Cells["DGV_CodeRateHP"].Value.ToString();
                     string codeRateHPText = codeRateHP;
                     if (string.Compare(codeRateHPText, "1/2", false) == 0)
                         codeRateHP = "0";
