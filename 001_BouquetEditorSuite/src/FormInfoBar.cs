@@ -456,6 +456,10 @@ namespace BouquetEditorSuite
 				}
 				else
 				{
+					if (EPGDetails.Count <= 3)
+					{
+						return;
+					}
 					var CurrentEventEnd = System.DateTime.Parse(EPGDetails[3]);
 					var Now = System.DateTime.Parse(System.DateTime.Now.ToString("HH:mm"));
 					var CurrentLeftSpan = CurrentEventEnd.Subtract(Now);
@@ -521,13 +525,7 @@ namespace BouquetEditorSuite
 		public static int GetTimestamp(System.DateTime FromDateTime)
 		{
 			var epoch = new System.DateTime(1970, 1, 1, 0, 0, 0);
-			var originalDate = FromDateTime;
 			FromDateTime = FromDateTime.ToUniversalTime();
-			if (FromDateTime.Day != originalDate.Day)
-			{
-				int difference = checked(originalDate.Day - FromDateTime.Day);
-				FromDateTime = FromDateTime.AddDays(difference);
-			}
 			TimeSpan toNow = FromDateTime.Subtract(epoch);
 			return checked((int)Math.Round(Math.Abs(toNow.TotalSeconds)));
 		}
