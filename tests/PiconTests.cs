@@ -262,6 +262,9 @@ namespace BouquetEditorSuite.Tests
                 string[] ports = box.StandardOutput.ReadLine().Split(' ');
                 profile = "Box†127.0.0.1†" + ports[1] + "†root†dreambox†1†127.0.0.1†80†0†0†" + ports[3] + "†root†dreambox†0†0†0†E2†E2A†/etc/enigma2/†/etc/enigma2/†F†/var/etc/picon/†/etc/tuxbox/";
                 File.WriteAllText(Path.Combine(picons, "Old.png"), "");
+                // An earlier export's nested folder is emptied and removed too.
+                Directory.CreateDirectory(Path.Combine(picons, "Old", "Sub"));
+                File.WriteAllText(Path.Combine(picons, "Old", "Sub", "Old.png"), "");
                 Ui.Run(() =>
                 {
                     MySettingsProperty.Settings.networkprofiles.Add(profile);
@@ -271,6 +274,7 @@ namespace BouquetEditorSuite.Tests
                 List<string> log = Job(() => main.MI_ExportPicons.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Box").PerformClick(), "FormCheck", Check, "ExportBoxPicons");
                 Assert.Equal(new[] { "0 PiconExported", "0 SymlinkExported" }, log.Take(2));
                 Assert.False(File.Exists(Path.Combine(picons, "Old.png")));
+                Assert.False(Directory.Exists(Path.Combine(picons, "Old")));
                 Assert.True(File.Exists(Path.Combine(picons, "Too Large.png")));
                 Assert.Equal(File.ReadAllBytes(Sd("Good One")), File.ReadAllBytes(Path.Combine(picons, "1_0_1_65_401_1_C00000_0_0_0.png")));
 

@@ -19,6 +19,8 @@ using System.Resources;
 				
 				public void GetFiles(BytesRoad.Net.Ftp.FtpItem file)
 				{
+					string parentSubPath = PiconSubPath;
+					string parentImagePath = SubImagePath;
 					try
 					{
 						// The check runs before the shared paths are extended, so returning here
@@ -76,7 +78,7 @@ using System.Resources;
 									if (subfile.Name.Contains("1_0_") && IsInsideFolder(imagepath, imagepath + Replace))
 									{
 										BW_PiconImport.ReportProgress(i, subfile.Name);
-										FTPClient.GetFile(Conversions.ToInteger(My.MySettingsProperty.Settings.ftptimeout), imagepath + Replace, PiconPath + subfile.Name);
+										FTPClient.GetFile(Conversions.ToInteger(My.MySettingsProperty.Settings.ftptimeout), imagepath + Replace, PiconSubPath + subfile.Name);
 										NewLogRow = LogData.Tables["log"].NewRow();
 										NewLogRow["rowid"] = i;
 										NewLogRow["date"] = System.DateTime.Now;
@@ -195,13 +197,15 @@ using System.Resources;
 						}
 						// Trims the segment added on entry so the caller's loop continues in its
 						// own folder.
-						PiconSubPath = PiconSubPath.Replace(file.Name + "/", "");
-						SubImagePath = SubImagePath.Replace(file.Name + "/", "");
+						PiconSubPath = parentSubPath;
+						SubImagePath = parentImagePath;
 					}
 					catch (Exception ex)
 					{
 						// The failure is caught per folder, so after the message box the caller
 						// goes on with its remaining subfolders.
+						PiconSubPath = parentSubPath;
+						SubImagePath = parentImagePath;
 						ErrorLog("ImportPiconError", ex.ToString());
 						Interaction.MsgBox(Language.GetString("ImportPiconError"), Microsoft.VisualBasic.MsgBoxStyle.Critical, Language.GetString("Error"));
 					}
@@ -212,6 +216,7 @@ using System.Resources;
 				/// </summary>
 				public void CountFiles(BytesRoad.Net.Ftp.FtpItem file)
 				{
+					string parentPath = CheckPath;
 					try
 					{
 						CheckPath = CheckPath + file.Name + "/";
@@ -257,10 +262,11 @@ using System.Resources;
 								CountFiles(subfile);
 							}
 						}
-						CheckPath = CheckPath.Replace(file.Name + "/", "");
+						CheckPath = parentPath;
 					}
 					catch (Exception ex)
 					{
+						CheckPath = parentPath;
 						ErrorLog("CountFilesError", ex.ToString());
 						Interaction.MsgBox(Language.GetString("CountFilesError"), Microsoft.VisualBasic.MsgBoxStyle.Critical, Language.GetString("Error"));
 					}
@@ -272,13 +278,14 @@ using System.Resources;
 				/// </summary>
 				public void DeleteDirectory(BytesRoad.Net.Ftp.FtpItem subfile)
 				{
+					string parentPath = CheckPath;
 					CheckPath = CheckPath + subfile.Name + "/";
 					BytesRoad.Net.Ftp.FtpItem[] DirFile = FTPClient.GetDirectoryList(1000, CheckPath);
 					foreach (BytesRoad.Net.Ftp.FtpItem subsubfile in DirFile)
 					{
 						if (subsubfile.ItemType == BytesRoad.Net.Ftp.FtpItemType.File | subsubfile.ItemType == BytesRoad.Net.Ftp.FtpItemType.Link)
 						{
-							FTPClient.DeleteFile(1000, PiconPath + subfile.Name + "/" + subsubfile.Name);
+							FTPClient.DeleteFile(1000, CheckPath + subsubfile.Name);
 						}
 						if (subsubfile.ItemType == BytesRoad.Net.Ftp.FtpItemType.Directory)
 						{
@@ -286,7 +293,7 @@ using System.Resources;
 						}
 					}
 					FTPClient.DeleteDirectory(1000, CheckPath);
-					CheckPath = CheckPath.Replace(subfile.Name + "/", "");
+					CheckPath = parentPath;
 				}
 				/// <summary>
 				/// Expects types[0] as style, types[1] as "Name" or "Reference", and types[3] as
