@@ -14,7 +14,7 @@ namespace BouquetEditorSuite
         {
             transponderlist.Clear();
             int loopTo = ChannelData.Tables["bouquet"].Rows.Count - 1;
-            for (int r = 0, loopTo1 = loopTo; r <= loopTo1; r++)
+            for (int r = 0; r <= ChannelData.Tables["bouquet"].Rows.Count - 1; r++)
             {
                 // One refresh entry per transponder/network pair, ignoring servicetype 2. The
                 // transponderlist dictionary is cleared first, so the de-duplication covers only
@@ -312,13 +312,10 @@ namespace BouquetEditorSuite
 
             Frequence = Conversions.ToString(Math.Round(new decimal(Frequency)));
             var newTransponder = ChannelData.Tables["transponder"].NewRow();
-            // Both values are right-padded with zeros to 8 characters. For example, symbol rate
-            // "27500" becomes "27500000" and frequency 11494 becomes "11494000". A value already
-            // longer than 8 would never stop this loop.
-            while (Symbolrate.Length != 8)
-                Symbolrate = Symbolrate + Conversions.ToString(0);
-            while (Frequence.ToString().Length != 8)
-                Frequence = Frequence + Conversions.ToString(0);
+            // Both values get three zeros appended, which multiplies them by 1000. For example,
+            // symbol rate "27500" becomes "27500000" and frequency 11494 becomes "11494000".
+            Symbolrate = Symbolrate + "000";
+            Frequence = Frequence + "000";
             // The namespace is built from the padded frequency, so CalcNamespace's division by
             // 1000 recovers the MHz figure.
             NameSpace = CalcNamespace(RegexText, NID, TID, Frequence, polarisation);
@@ -370,9 +367,9 @@ namespace BouquetEditorSuite
                     r["networkid"] = NID;
                     r["serviceindex"] = "0";
                     r["new"] = Language.GetString("No");
-                    // The HD marker or a DVB-S2 transponder takes priority over the TV, Radio and
-                    // Feed kinds.
-                    if (TransponderDetails[i + 8].Contains("|HD") | (TunerType == "DVB-S2"))
+                    // The HD marker, or a TV or Feed service on a DVB-S2 transponder, takes priority
+                    // over the TV, Radio and Feed kinds.
+                    if (TransponderDetails[i + 8].Contains("|HD") | (TunerType == "DVB-S2" & (TransponderDetails[i] == "TV" | TransponderDetails[i] == "Feed")))
                     {
                         r["servicetype"] = "25";
                     }
@@ -588,7 +585,7 @@ namespace BouquetEditorSuite
 
         /// <summary>
         /// Returns a hex string, which the caller turns into a decimal with Hex2Dec. The frequency
-        /// argument is expected to be padded to 8 digits.
+        /// argument is expected to have three zeros appended.
         /// </summary>
         public string CalcNamespace(string satposition, string nid, string tid, string frequence, string polarisation)
         {
@@ -632,10 +629,10 @@ namespace BouquetEditorSuite
                 }
 
                 // Non-valid ID case: the namespace hex is the position hex followed by the hex of
-                // frequency/1000 plus the polarisation shifted into bit 15. For example, position
+                // frequency/1000 plus the polarisation's low bit shifted into bit 15. For example, position
                 // 192, frequency 11494000 and "V" give Dec2Hex(192) followed by Dec2Hex(11494 +
                 // 32768 = 44262). An unmatched polarisation leaves Pol at 0.
-                frequence = Dec2Hex(Conversions.ToLong(satposition)) + Dec2Hex(Convert.ToInt64(Math.Round(Conversions.ToDouble(frequence) / 1000d + (Pol << 15))));
+                frequence = Dec2Hex(Conversions.ToLong(satposition)) + Dec2Hex(Convert.ToInt64(Math.Round(Conversions.ToDouble(frequence) / 1000d + ((Pol & 1) << 15))));
                 return frequence;
             }
             else
