@@ -104,7 +104,8 @@ namespace BouquetEditorSuite
                     tmpTransponderList.Clear();
                     tmpServiceList.Clear();
                     tmpSubServiceList.Clear();
-                    StreamReader streamReader = new StreamReader(file, Encoding.UTF8);
+                    using (StreamReader streamReader = new StreamReader(file, Encoding.UTF8))
+                    {
                     while (streamReader.Peek() != -1)
                     {
                         Line = streamReader.ReadLine();
@@ -169,6 +170,7 @@ namespace BouquetEditorSuite
                                 AddSubService = false;
                         }
                     }
+                    }
                     if (!tmpType.Contains("eDVB services"))
                     {
                         Interaction.MsgBox(Language.GetString("FileError"), MsgBoxStyle.Critical, Language.GetString("Error"));
@@ -195,7 +197,8 @@ namespace BouquetEditorSuite
             {
                 if (File.Exists(file))
                 {
-                    StreamReader streamReader = new StreamReader(file, Encoding.UTF8);
+                    using (StreamReader streamReader = new StreamReader(file, Encoding.UTF8))
+                    {
                     string fileName = Path.GetFileName(file);
                     // Counters restart for every index file, while BFileList and BouquetIndex
                     // carry over between calls. The TV and radio files each number from 001.
@@ -369,6 +372,7 @@ namespace BouquetEditorSuite
                             }
                         }
                     }
+                    }
                 }
             }
             catch (Exception ex)
@@ -388,7 +392,8 @@ namespace BouquetEditorSuite
             {
                 if (File.Exists(file))
                 {
-                    StreamReader streamReader = new StreamReader(file, Encoding.UTF8);
+                    using (StreamReader streamReader = new StreamReader(file, Encoding.UTF8))
+                    {
                     string fileName = Path.GetFileName(file);
                     while (streamReader.Peek() != -1)
                     {
@@ -482,6 +487,7 @@ namespace BouquetEditorSuite
                         BonquetDetails = "";
                         ChannelName = "";
                     }
+                    }
                 }
             }
             catch (Exception ex)
@@ -504,7 +510,8 @@ namespace BouquetEditorSuite
             {
                 if (Operators.CompareString(BoxType, "E1", false) == 0)
                 {
-                    var streamReader = new StreamReader(file, Encoding.UTF8);
+                    using (var streamReader = new StreamReader(file, Encoding.UTF8))
+                    {
                     // timerCount counts records of this file only, and tags are appended to entry
                     // timerCount - 1, so tmptimerlist must be empty at start. A tag line before
                     // the first #SERVICE gives index -1.
@@ -543,6 +550,7 @@ namespace BouquetEditorSuite
                             timerdetails = Line.Replace("#DURATION ", "");
                             tmptimerlist[timerCount - 1] = tmptimerlist[timerCount - 1] + "#" + timerdetails;
                         }
+                    }
                     }
                     int last = tmptimerlist.Count - 1;
                     int i = 0;
@@ -594,7 +602,8 @@ namespace BouquetEditorSuite
             {
                 if (File.Exists(file))
                 {
-                    StreamReader streamReader = new StreamReader(file, Encoding.UTF8);
+                    using (StreamReader streamReader = new StreamReader(file, Encoding.UTF8))
+                    {
                     string fileName = Path.GetFileName(file);
                     string type;
                     // Any file name not ending in ".tv" counts as Radio.
@@ -631,6 +640,7 @@ namespace BouquetEditorSuite
                     // One index entry per file, with the last #NAME seen, in the order name, file,
                     // type that SplitAlternativIndex reads back.
                     tmpAlternativIndex.Add(AlternativName + ":" + fileName + ":" + type);
+                    }
                 }
             }
             catch (Exception ex)
