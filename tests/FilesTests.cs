@@ -219,6 +219,17 @@ namespace BouquetEditorSuite.Tests
         }
 
         [Fact]
+        public void EmptyBouquetFileOpensWithoutName()
+        {
+            FormMain main = Ui.Main;
+            string dir = Copy("settings");
+            File.WriteAllText(Path.Combine(dir, "userbouquet.news.tv"), "");
+            Open(dir);
+            Assert.Equal(new[] { "Favourites (TV)", "" }, Ui.Run(() => main.ViewBouquetList.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
+            Ui.Run(() => main.ClearFile());
+        }
+
+        [Fact]
         public void FolderWithoutServiceFileIsRefused()
         {
             FormMain main = Ui.Main;

@@ -38,6 +38,7 @@ namespace BouquetEditorSuite
             {
                 BI_FileName = "";
                 BI_Path = "";
+                BI_BouquetName = "";
 
                 if (Operators.CompareString(BoxType, "E2", false) == 0)
                 {
@@ -51,7 +52,7 @@ namespace BouquetEditorSuite
 
                 System.IO.StreamReader F = new System.IO.StreamReader(System.IO.Path.GetDirectoryName(My.MySettingsProperty.Settings.lastservicefile) + "/" + Split[0], System.Text.Encoding.UTF8);
                 Line = F.ReadLine();
-                if (Line.StartsWith("#NAME"))
+                if (Line != null && Line.StartsWith("#NAME"))
                 {
                     BI_BouquetName = Line.Replace("#NAME ", "");
                 }
