@@ -182,8 +182,10 @@ namespace BouquetEditorSuite
                 // The file is opened read-only. Any failure returns the shared NoImage instead of
                 // throwing.
                 FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
-                var image = Image.FromStream(fileStream);
+                var memoryStream = new MemoryStream();
+                fileStream.CopyTo(memoryStream);
                 fileStream.Close();
+                var image = Image.FromStream(memoryStream);
                 return image;
             }
             catch (Exception ex)

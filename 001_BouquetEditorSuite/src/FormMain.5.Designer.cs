@@ -480,8 +480,11 @@ namespace BouquetEditorSuite
                 var crStream = new global::System.Security.Cryptography.CryptoStream(infile, crypto.CreateDecryptor(), global::System.Security.Cryptography.CryptoStreamMode.Read);
                 var inputcontent = new byte[(int)(infile.Length - rijndaelIvLength) + 1];
 
-                crStream.Read(inputcontent, 0, inputcontent.Length);
-                outfile.Write(inputcontent, 0, inputcontent.Length);
+                int totalRead = 0;
+                int readCount;
+                while ((readCount = crStream.Read(inputcontent, totalRead, inputcontent.Length - totalRead)) > 0)
+                    totalRead += readCount;
+                outfile.Write(inputcontent, 0, totalRead);
                 outfile.Close();
                 infile.Close();
                 crStream.Close();
@@ -535,8 +538,10 @@ namespace BouquetEditorSuite
             try
             {
                 var filestream = new global::System.IO.FileStream(path, global::System.IO.FileMode.Open, global::System.IO.FileAccess.Read);
-                var image = global::System.Drawing.Image.FromStream(filestream);
+                var memorystream = new global::System.IO.MemoryStream();
+                filestream.CopyTo(memorystream);
                 filestream.Close();
+                var image = global::System.Drawing.Image.FromStream(memorystream);
                 return image;
             }
             catch (Exception ex)
