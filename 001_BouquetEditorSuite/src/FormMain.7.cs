@@ -116,6 +116,7 @@ namespace BouquetEditorSuite
             if (Operators.CompareString(this.BoxType, "E2", false) == 0)
             {
                 XmlDocument xmlDocument = new XmlDocument();
+                this.TimerXML = null;
                 FtpClient ftpClient = new FtpClient();
                 ftpClient.PassiveMode = this.FTPMode;
                 ftpClient.Connect(Conversions.ToInteger(My.MySettingsProperty.Settings.ftptimeout), this.FTPIP, Conversions.ToInteger(this.FTPPort));
@@ -132,7 +133,7 @@ namespace BouquetEditorSuite
                         {
                             // TimerXMLPath is joined to the file name without a separator, so it
                             // must end with one. TimerXML is set only when timers.xml appears in
-                            // the listing; otherwise the Load below uses its earlier value.
+                            // the listing; otherwise the Load below fails and the save stops.
                             ftpClient.GetFile(Conversions.ToInteger(My.MySettingsProperty.Settings.ftptimeout), str + "timers.xml", this.TimerXMLPath + "timers.xml");
                             this.TimerXML = str + "timers.xml";
                         }
@@ -295,6 +296,11 @@ namespace BouquetEditorSuite
             // ended with an exception.
             this.ExportData.Clear();
             My.MyProject.Forms.FormProgress.Close();
+            if (e.Error != null)
+            {
+                this.ErrorLog("ExportBouquetError", e.Error.ToString());
+                Interaction.MsgBox(Language.GetString("ExportBouquetError"), MsgBoxStyle.Critical, Language.GetString("Error"));
+            }
         }
 
         public void CheckSymlinks()
