@@ -140,6 +140,7 @@ namespace BouquetEditorSuite
 										int Exists = 0;
 										var NewLoopTo = checked(Path.Length - 2);
 										for (int J = 0; J <= NewLoopTo; J++) {
+											Exists = 0;
 											{
 												// Lists the folder built so far and looks for an
 												// entry named like the next segment. The folder is
@@ -216,6 +217,7 @@ namespace BouquetEditorSuite
 												int Exists = 0;
 												var NewLoopTo1 = checked(Path.Length - 2);
 												for (int J = 0; J <= NewLoopTo1; J++) {
+													Exists = 0;
 													{
 														var items1 = FTPClient.GetDirectoryList(Convert.ToInt32(My.MySettingsProperty.Settings.ftptimeout), CurrentPath);
 														foreach (var itm in items1) {
@@ -319,6 +321,7 @@ namespace BouquetEditorSuite
 										int Exists = 0;
 										var NewLoopTo1 = checked(Path.Length - 2);
 										for (int J = 0; J <= NewLoopTo1; J++) {
+											Exists = 0;
 											var items1 = FTPClient.GetDirectoryList(Convert.ToInt32(My.MySettingsProperty.Settings.ftptimeout), CurrentPath);
 											foreach (var itm in items1) {
 												if (itm.Name == Path[J]) {
@@ -373,6 +376,7 @@ namespace BouquetEditorSuite
 												int Exists = 0;
 												var NewLoopTo1 = checked(Path.Length - 2);
 												for (int J = 0; J <= NewLoopTo1; J++) {
+													Exists = 0;
 													var items1 = FTPClient.GetDirectoryList(Convert.ToInt32(My.MySettingsProperty.Settings.ftptimeout), CurrentPath);
 													foreach (var itm in items1) {
 														if (itm.Name == Path[J]) {
@@ -473,6 +477,7 @@ namespace BouquetEditorSuite
 										int Exists = 0;
 										var NewLoopTo = checked(Path.Length - 2);
 										for (int J = 0; J <= NewLoopTo; J++) {
+											Exists = 0;
 											var items1 = FTPClient.GetDirectoryList(Convert.ToInt32(My.MySettingsProperty.Settings.ftptimeout), CurrentPath);
 											foreach (var itm in items1) {
 												if (itm.Name == Path[J]) {
@@ -535,6 +540,7 @@ namespace BouquetEditorSuite
 												int Exists = 0;
 												var NewLoopTo1 = checked(Path.Length - 2);
 												for (int J = 0; J <= NewLoopTo1; J++) {
+													Exists = 0;
 													var items1 = FTPClient.GetDirectoryList(Convert.ToInt32(My.MySettingsProperty.Settings.ftptimeout), CurrentPath);
 													foreach (var itm in items1) {
 														if (itm.Name == Path[J]) {
@@ -560,9 +566,9 @@ namespace BouquetEditorSuite
 											NewLogRow["error"] = Language.GetString("PiconExported");
 											NewLogRow["description"] = Language.GetString("PiconExportedDescription").Replace("%N", SymLinkPath.Replace(PiconPath + "/" + types[0] + "/" + types[1] + "/", ""));
 											LogData.Tables["log"].Rows.Add(NewLogRow);
-											// Links the channel name in the logo root to the
+											// Links the channel name in its folder to the
 											// referenced image uploaded just above.
-											SendCommand("ln -fs '" + ShellEscape(SymLinkPath.Replace("/" + types[0] + "/" + types[1] + "/", "")) + "' '" + ShellEscape(PiconPath + Name) + ".png'", "link");
+											SendCommand("ln -fs '" + ShellEscape(SymLinkPath.Replace("/" + types[0] + "/" + types[1] + "/", "")) + "' '" + ShellEscape(CurrentPath + Name) + ".png'", "link");
 											NewLogRow = LogData.Tables["log"].NewRow();
 											NewLogRow["rowid"] = I;
 											NewLogRow["date"] = DateTime.Now;
@@ -632,6 +638,7 @@ namespace BouquetEditorSuite
 										int Exists = 0;
 										var NewLoopTo = checked(Path.Length - 2);
 										for (int J = 0; J <= NewLoopTo; J++) {
+											Exists = 0;
 											var items1 = FTPClient.GetDirectoryList(Convert.ToInt32(My.MySettingsProperty.Settings.ftptimeout), CurrentPath);
 											foreach (var itm in items1) {
 												if (itm.Name == Path[J]) {
@@ -680,6 +687,7 @@ namespace BouquetEditorSuite
 												int Exists = 0;
 												var NewLoopTo1 = checked(Path.Length - 2);
 												for (int J = 0; J <= NewLoopTo1; J++) {
+													Exists = 0;
 													var items1 = FTPClient.GetDirectoryList(Convert.ToInt32(My.MySettingsProperty.Settings.ftptimeout), CurrentPath);
 													foreach (var itm in items1) {
 														if (itm.Name == Path[J]) {
@@ -714,8 +722,8 @@ namespace BouquetEditorSuite
 											LogData.Tables["log"].Rows.Add(NewLogRow);
 											if (My.MySettingsProperty.Settings.renamedbouquetlink == true & CorChName != CorName) {
 												// Rename link in reference mode. The bouquet name
-												// points at CurrentPath + reference + ".png".
-												SendCommand("ln -fs '" + ShellEscape(CurrentPath + reference) + ".png' '" + ShellEscape(CurrentPath + ChName) + ".png'", "link");
+												// points at PiconPath + reference + ".png".
+												SendCommand("ln -fs '" + ShellEscape(PiconPath + reference) + ".png' '" + ShellEscape(CurrentPath + ChName) + ".png'", "link");
 												NewLogRow = LogData.Tables["log"].NewRow();
 												NewLogRow["rowid"] = I;
 												NewLogRow["date"] = DateTime.Now;
