@@ -470,6 +470,17 @@ namespace BouquetEditorSuite.Tests
             string dir = SaveLocal();
             Assert.Contains("#SERVICE 1:0:19:2101:1A2C:13E:820000:0:0:0", Read(dir, "alternatives.DeltaHD.tv"));
             Assert.Contains("FROM BOUQUET \"alternatives.DeltaHD.tv\" ORDER BY bouquet\n#SERVICE 1:64:1:0:0:0:0:0:0:0\n#DESCRIPTION SD", Read(dir, "userbouquet.favourites.tv").Replace("\r", ""));
+            // Sort and refresh keeps the placeholders pointing at their groups.
+            SelectBouquet("userbouquet.favourites.tv");
+            Ui.Run(() => main.MI_SortRefresh.PerformClick());
+            string sorted = Read(SaveLocal(), "userbouquet.favourites.tv");
+            Ui.Run(() => main.BouquetSort.Sort = "");
+            Assert.Contains("FROM BOUQUET \"alternatives.DeltaHD.tv\" ORDER BY bouquet", sorted);
+            Assert.Contains("FROM BOUQUET \"alternatives.alpha_hd.tv\" ORDER BY bouquet", sorted);
+            // In a later bouquet the placeholder takes the entry's place too.
+            SelectBouquet("userbouquet.news.tv");
+            Ui.Run(() => { main.RowIndex = 1; main.MI_AlternativCreate.PerformClick(); });
+            Assert.Equal(new[] { "Alpha SD", "Delta HD" }, Names("userbouquet.news.tv"));
         }
 
         [Fact]

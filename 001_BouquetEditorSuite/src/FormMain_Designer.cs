@@ -243,14 +243,22 @@ namespace BouquetEditorSuite
                     num2 = ChannelData.Tables["bouquet"].Rows.Count - 1;
                 }
 
-                int alternativIndex = 0;
+                int alternativIndex = -1;
+                for (int i = 0; i <= num2; i++)
+                {
+                    if (Operators.CompareString(ChannelData.Tables["bouquet"].Rows[i]["alternativ"].ToString(), str, false) == 0)
+                    {
+                        alternativIndex = i;
+                        break;
+                    }
+                }
                 for (int i = 0; i <= num2; i++)
                 {
                     if (Operators.CompareString(ChannelData.Tables["bouquet"].Rows[i]["alternativ"].ToString(), str, false) == 0)
                     {
                         alternativIndex = i;
                     }
-                    if (Operators.CompareString(ChannelData.Tables["bouquet"].Rows[i]["filename"].ToString(), str, false) == 0 && !flag)
+                    if (Operators.CompareString(ChannelData.Tables["bouquet"].Rows[i]["filename"].ToString(), str, false) == 0 && !flag && alternativIndex >= 0)
                     {
                         ChannelData.Tables["bouquet"].Rows[alternativIndex]["piconexist"] =
                             RuntimeHelpers.GetObjectValue(ChannelData.Tables["bouquet"].Rows[i]["piconexist"]);
@@ -361,7 +369,7 @@ namespace BouquetEditorSuite
             dataRow["serviceindex"] = RuntimeHelpers.GetObjectValue(ViewBouquet.Rows[RowIndex].Cells["DGV_BouquetServiceIndex"].Value);
             dataRow["filename"] = RuntimeHelpers.GetObjectValue(treeNode.Tag);
             // The insert position is the view's row count taken before the clicked row is removed.
-            ChannelData.Tables["bouquet"].Rows.InsertAt(dataRow, ViewBouquet.Rows.Count);
+            ChannelData.Tables["bouquet"].Rows.InsertAt(dataRow, checked(BouquetFileIndex + ViewBouquet.Rows.Count));
             BouquetSort.RemoveAt(RowIndex);
 
             // A placeholder takes the removed channel's place in the bouquet, with fixed picon,
@@ -381,7 +389,7 @@ namespace BouquetEditorSuite
             dataRow["serviceindex"] = "0";
             dataRow["filename"] = RuntimeHelpers.GetObjectValue(ViewBouquetList.SelectedNode.Tag);
             dataRow["alternativ"] = RuntimeHelpers.GetObjectValue(treeNode.Tag);
-            ChannelData.Tables["bouquet"].Rows.InsertAt(dataRow, RowIndex);
+            ChannelData.Tables["bouquet"].Rows.InsertAt(dataRow, checked(BouquetFileIndex + RowIndex));
             // The new rows get their picons first: selecting the node can paint them at once.
             ReCheckBouquetPicon();
 
@@ -434,6 +442,8 @@ namespace BouquetEditorSuite
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetFlags"].Value, ",")));
                     text = Conversions.ToString(Operators.ConcatenateObject(text,
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetServiceIndex"].Value, ",")));
+                    text = Conversions.ToString(Operators.ConcatenateObject(text,
+                        Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetAlternative"].Value, ",")));
                     newrowdetails.Add(text);
                 }
             }
@@ -455,7 +465,7 @@ namespace BouquetEditorSuite
             }
             for (int i = 0; i <= num2; i++)
             {
-                // Each captured line ends with a comma, so Split yields 12 parts and the last one
+                // Each captured line ends with a comma, so Split yields 13 parts and the last one
                 // is empty. Name sits at 8 and channel name at 1 because of the capture order
                 // above. A comma inside any value shifts every later index.
                 string[] array = newrowdetails[i].Split(new char[] { ',' });
@@ -472,6 +482,7 @@ namespace BouquetEditorSuite
                 dataRow["flags"] = array[9];
                 dataRow["serviceindex"] = array[10];
                 dataRow["filename"] = BouquetFileName;
+                dataRow["alternativ"] = array[11];
                 // Every row is inserted at the same index, so table order comes out reversed: A,
                 // B, C end up as C, B, A. The displayed order comes from BouquetSort.
                 ChannelData.Tables["bouquet"].Rows.InsertAt(dataRow, BouquetFileIndex);
