@@ -239,6 +239,11 @@ namespace BouquetEditorSuite.Tests
                 string wrong = Answer(DialogResult.OK, 60);
                 Assert.Contains("FTP Connection: ConnectionError", wrong);
                 Assert.Contains("Telnet Connection: LoginError", wrong);
+                // A box name that does not resolve, after earlier tests: the connection error is reported.
+                Ui.Run(() => page.TB_FTPIP.Text = "receiver.invalid");
+                Ui.Post(() => page.B_Check.PerformClick());
+                Answer(DialogResult.OK, 60);
+                Assert.Contains("Telnet Connection: ConnectionError", Answer(DialogResult.OK, 60));
                 Ui.Run(() => options.B_Cancel.PerformClick());
             }
         }

@@ -1357,6 +1357,8 @@ namespace BouquetEditorSuite
         {
             try
             {
+                TelnetLog = null;
+                TelnetStream = null;
                 IPEndPoint ipepServer;
                 if (RegexIP(IP))
                 {
@@ -1390,6 +1392,10 @@ namespace BouquetEditorSuite
                     while (true)
                     {
                         size = Telnet.Receive(buffer, buffer.Length, SocketFlags.None);
+                        if (size == 0)
+                        {
+                            break;
+                        }
                         RecvString = RecvString + Encoding.Default.GetString(buffer, 0, size);
                         if (RecvString.EndsWith(@"login: "))
                         {
@@ -1423,9 +1429,15 @@ namespace BouquetEditorSuite
                 Interaction.MsgBox(errorEx.Message, MsgBoxStyle.OkOnly, null);
 
                 // Write log file
-                TelnetLog.Write(RecvString.Replace(" \b", ""));
-                TelnetLog.Close();
-                TelnetStream.Close();
+                if (TelnetLog != null)
+                {
+                    TelnetLog.Write(RecvString.Replace(" \b", ""));
+                    TelnetLog.Close();
+                }
+                if (TelnetStream != null)
+                {
+                    TelnetStream.Close();
+                }
 
                 // Set status to error
                 if (telnetError)
@@ -1451,6 +1463,8 @@ namespace BouquetEditorSuite
                 int size = 0;
                 int timeout = 0;
                 RecvString = string.Empty;
+                TelnetLog = null;
+                TelnetStream = null;
 
                 TelnetStream = new FileStream(My.MySettingsProperty.Settings.bouqueteditorpath + @"/Logs/Telnetlog.txt", FileMode.Append);
                 TelnetLog = new StreamWriter(TelnetStream);
@@ -1473,6 +1487,10 @@ namespace BouquetEditorSuite
                                 while (true)
                                 {
                                     size = Telnet.Receive(buf);
+                                    if (size == 0)
+                                    {
+                                        break;
+                                    }
                                     RecvString = RecvString + Encoding.Default.GetString(buf, 0, size);
                                     if (RecvString.EndsWith(@"Password: ") | RecvString.EndsWith(@"# "))
                                     {
@@ -1502,6 +1520,10 @@ namespace BouquetEditorSuite
                                 while (true)
                                 {
                                     size = Telnet.Receive(buf);
+                                    if (size == 0)
+                                    {
+                                        break;
+                                    }
                                     RecvString = RecvString + Encoding.Default.GetString(buf, 0, size);
                                     if (RecvString.EndsWith(@"Password: ") | RecvString.EndsWith(@"> "))
                                     {
@@ -1536,6 +1558,10 @@ namespace BouquetEditorSuite
                                 {
                                     timeout++;
                                     size = Telnet.Receive(buf);
+                                    if (size == 0)
+                                    {
+                                        break;
+                                    }
                                     RecvString = RecvString + Encoding.Default.GetString(buf, 0, size);
                                     if (RecvString.EndsWith(@"# ") | RecvString.Contains("incorrect"))
                                     {
@@ -1563,6 +1589,10 @@ namespace BouquetEditorSuite
                                 {
                                     timeout++;
                                     size = Telnet.Receive(buf);
+                                    if (size == 0)
+                                    {
+                                        break;
+                                    }
                                     RecvString = RecvString + Encoding.Default.GetString(buf, 0, size);
                                     if (RecvString.EndsWith(@"> ") | RecvString.Contains("incorrect"))
                                     {
@@ -1594,9 +1624,15 @@ namespace BouquetEditorSuite
             {
                 ProjectData.SetProjectError(ex);
                 var errorEx = ex;
-                TelnetLog.Write(RecvString.Replace(" \b", "") + "\r\n");
-                TelnetLog.Close();
-                TelnetStream.Close();
+                if (TelnetLog != null)
+                {
+                    TelnetLog.Write(RecvString.Replace(" \b", "") + "\r\n");
+                    TelnetLog.Close();
+                }
+                if (TelnetStream != null)
+                {
+                    TelnetStream.Close();
+                }
                 TelnetStatus = Language.GetString("LoginError");
                 ProjectData.ClearProjectError();
             }
@@ -1707,11 +1743,11 @@ namespace BouquetEditorSuite
             {
                 SendCommand(profile[11], "password");
             }
-            if ((!telnetError) && (Telnet.Connected == true))
+            if ((!telnetError) && (Telnet != null) && (Telnet.Connected == true))
             {
                 TelnetStatus = Language.GetString("OK");
             }
-            if (Telnet.Connected == true)
+            if ((Telnet != null) && (Telnet.Connected == true))
             {
                 Telnet.Disconnect(false);
             }
@@ -1730,6 +1766,11 @@ namespace BouquetEditorSuite
         private void BW_TestConnection_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             My.MyProject.Forms.FormProgress.Close();
+            if (e.Error != null)
+            {
+                Interaction.MsgBox(e.Error.Message, MsgBoxStyle.Critical, null);
+                return;
+            }
             var statusMsg = "FTP Connection: " + FTPStatus + "\r\nHTTP Connection: " + HTTPStatus + "\r\nTelnet Connection: " + TelnetStatus + "\r\n";
             Interaction.MsgBox(statusMsg, MsgBoxStyle.Information, null);
         }
