@@ -89,7 +89,7 @@ namespace BouquetEditorSuite
             // spaces. "1,2,25" passes, while "0,1", "1,,2", "1," and "" fail. Entries after the
             // first allow at most ten digits; because the first group repeats, the first entry has
             // no length limit.
-            string pattern = "^([1-9]{1}(([0-9])?){0,9})+(,[1-9]{1}[0-9]{0,9})*$";
+            string pattern = "^[1-9]{1}(0{0,9}[1-9])*0{0,9}(,[1-9]{1}[0-9]{0,9})*$";
             bool isMatch = Regex.IsMatch(Filter, pattern);
             if (isMatch == true)
             {
