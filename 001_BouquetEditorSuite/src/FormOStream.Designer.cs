@@ -673,7 +673,15 @@ namespace BouquetEditorSuite
             {
 				process.StartInfo.Verb = "runas";
 			}
-			process.Start();
+			try
+			{
+				process.Start();
+			}
+			catch (Win32Exception ex) when (ex.NativeErrorCode == 1223)
+			{
+				// 1223 (ERROR_CANCELLED): the user declined the elevation prompt.
+				return;
+			}
 			process.WaitForExit();
         }
     }
