@@ -71,8 +71,8 @@ namespace BouquetEditorSuite
 									// RowFilter needs a quote inside a string literal doubled, so
 									// "o'neil" becomes "o''neil". The name column is matched
 									// against the path relative to Picons, such as
-									// "style\Name\file.png".
-									SymlinkSort.Filter = "type='" + types[1] + "' AND style='" + types[0] + "' AND name='" + Path.Replace(BouquetEditorSuite.My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons\\", "").Replace("'", "''") + "'";
+									// "\style\Name\file.png".
+									SymlinkSort.Filter = "type='" + types[1] + "' AND style='" + types[0] + "' AND name='" + Path.Replace(BouquetEditorSuite.My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons", "").Replace("'", "''") + "'";
 									// LocalTempPath holds a path on the receiver, despite its
 									// name: it is passed to GetDirectoryList, CreateDirectory and
 									// PutFile.
@@ -191,7 +191,7 @@ namespace BouquetEditorSuite
 								if (System.IO.File.Exists(Path))
 								{
 									SymlinkSort.RemoveFilter();
-									SymlinkSort.Filter = "type='" + types[1] + "' AND style='" + types[0] + "' AND name='" + Path.Replace(BouquetEditorSuite.My.MySettingsProperty.Settings.bouqueteditorpath + "/Picons", "") + "'";
+									SymlinkSort.Filter = "type='" + types[1] + "' AND style='" + types[0] + "' AND name='" + Path.Replace(BouquetEditorSuite.My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons", "") + "'";
 									string LocalTempPath = PiconPath;
 									if (Name.Contains("/"))
 									{
@@ -329,7 +329,7 @@ namespace BouquetEditorSuite
 								if (System.IO.File.Exists(Path))
 								{
 									SymlinkSort.RemoveFilter();
-									SymlinkSort.Filter = "type='" + types[1] + "' AND style='" + types[0] + "' AND name='" + Path.Replace(BouquetEditorSuite.My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons\\", "").Replace("'", "''") + "'";
+									SymlinkSort.Filter = "type='" + types[1] + "' AND style='" + types[0] + "' AND name='" + Path.Replace(BouquetEditorSuite.My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons", "").Replace("'", "''") + "'";
 									if (SymlinkSort.Count == 0)
 									{
 										BW_PiconUpload.ReportProgress(i + 1, Conversions.ToString(Name + ".png"));
@@ -382,7 +382,8 @@ namespace BouquetEditorSuite
 												// Adds the bouquet name link beside the channel
 												// file. On this path it depends on symlinktype and
 												// the file check, not on renamedbouquetlink.
-												SendCommand("ln -fs '" + EscapeShellQuotes(LocalTempPath + Name + ".png") + "' '" + EscapeShellQuotes(LocalTempPath + Bouq + ".png") + "'", "link");
+												if (Operators.CompareString(ConvertedBou, ConvertedName, false) != 0)
+													SendCommand("ln -fs '" + EscapeShellQuotes(LocalTempPath + Name + ".png") + "' '" + EscapeShellQuotes(LocalTempPath + Bouq + ".png") + "'", "link");
 											}
 										}
 										// This entry is logged whether or not the links above were
@@ -423,7 +424,7 @@ namespace BouquetEditorSuite
 								if (System.IO.File.Exists(Path))
 								{
 									SymlinkSort.RemoveFilter();
-									SymlinkSort.Filter = "type='" + types[1] + "' AND style='" + types[0] + "' AND name='" + Path.Replace(BouquetEditorSuite.My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons\\", "") + "'";
+									SymlinkSort.Filter = "type='" + types[1] + "' AND style='" + types[0] + "' AND name='" + Path.Replace(BouquetEditorSuite.My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons", "") + "'";
 									string LocalTempPath = PiconPath;
 									// Subfolders are needed only for the name link made under
 									// symlinktype; otherwise LocalTempPath stays PiconPath.
@@ -468,10 +469,10 @@ namespace BouquetEditorSuite
 										LogData.Tables["log"].Rows.Add(NewLogRow);
 										if (BouquetEditorSuite.My.MySettingsProperty.Settings.renamedbouquetlink == true && Operators.CompareString(ConvertedBou, ConvertedName, false) != 0)
 										{
-											// The bouquet name link points at reference.png inside
-											// LocalTempPath, which is a subfolder only when one
-											// was created above.
-											SendCommand("ln -fs '" + EscapeShellQuotes(LocalTempPath + reference + ".png") + "' '" + EscapeShellQuotes(LocalTempPath + Bouq + ".png") + "'", "link");
+											// The bouquet name link is placed in LocalTempPath,
+											// which is a subfolder only when one was created
+											// above, and points at reference.png in PiconPath.
+											SendCommand("ln -fs '" + EscapeShellQuotes(PiconPath + reference + ".png") + "' '" + EscapeShellQuotes(LocalTempPath + Bouq + ".png") + "'", "link");
 											NewLogRow = LogData.Tables["log"].NewRow();
 											NewLogRow["rowid"] = i;
 											NewLogRow["date"] = DateTime.Now;
