@@ -11,8 +11,8 @@ namespace BouquetEditorSuite
     {
         private System.ComponentModel.IContainer components;
 
-        // Backing fields of the WithEvents properties in FormMain.Designer.cs, FormMain.2.Designer.cs,
-        // FormMain.3.Designer.cs and FormMain.2.cs.
+        // Backing fields of the WithEvents properties in FormMain.Designer.cs, FormMain.Views.Designer.cs,
+        // FormMain.ChannelData.Designer.cs and FormMain.Parse.cs.
         private DataGridView _ViewBouquet, _ViewService;
         private TextBox _TB_NameFilter, _TB_TypeFilter;
         private Label _LB_NameFilter, _LB_ProviderFilter, _LB_SatFilter, _LB_TypeFilter;
