@@ -39,7 +39,7 @@ namespace BouquetEditorSuite.Tests
                 MySettingsProperty.Settings.mainpicontype = "Name";
                 MySettingsProperty.Settings.symlinktype = true;
                 // The program runs pngquant below its own folder; here that is the runner's.
-                MySettingsProperty.Settings.pngquant = string.Concat(Enumerable.Repeat("/..", Application.StartupPath.Split('/').Length)) + Path.Combine(Root(), "001_BouquetEditorSuite", "bin", "Debug", "net48", "tools", "pngquant.exe");
+                MySettingsProperty.Settings.pngquant = string.Concat(Enumerable.Repeat("/..", Application.StartupPath.Split('/').Length)) + Path.Combine(Root(), "BouquetEditorSuite", "bin", "Debug", "net48", "tools", "pngquant.exe");
                 main.SymlinkData.Tables["symlink"].Clear();
                 main.SymlinkData.ReadXml(Path.Combine(data, "Picons", "symlinks.xml"));
                 DataTable services = main.ChannelData.Tables["service"], bouquet = main.ChannelData.Tables["bouquet"];
