@@ -41,22 +41,22 @@ namespace BouquetEditorSuite
 					{
 						XmlNode node = (XmlNode)enumerator.Current;
 						this.LV_KingOfSat.Items.Add("");
-						string tmp = node.Attributes.GetNamedItem("position").InnerText;
+						string position = node.Attributes.GetNamedItem("position").InnerText;
 						// Puts a decimal point before the last digit, so "192" becomes "19.2E" and
 						// "-50" becomes "5.0W". An empty position throws here and ends in the
 						// error box.
-						tmp = tmp.Insert(tmp.Length - 1, ".");
-						if (tmp.Contains("-"))
+						position = position.Insert(position.Length - 1, ".");
+						if (position.Contains("-"))
 						{
-							tmp = tmp.Replace("-", "");
-							tmp = tmp + "W";
+							position = position.Replace("-", "");
+							position = position + "W";
 						}
 						else
 						{
-							tmp = tmp + "E";
+							position = position + "E";
 						}
 						// i matches the row just added only because Items was cleared first.
-						this.LV_KingOfSat.Items[i].SubItems.Add(tmp);
+						this.LV_KingOfSat.Items[i].SubItems.Add(position);
 						this.LV_KingOfSat.Items[i].SubItems.Add(node.Attributes.GetNamedItem("name").InnerText);
 						i++;
 					}
@@ -70,7 +70,6 @@ namespace BouquetEditorSuite
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				Interaction.MsgBox(this.Language.GetString("KOSDataError"), MsgBoxStyle.Critical, this.Language.GetString("Error"));
 				this.Close();
 				ProjectData.ClearProjectError();
@@ -99,10 +98,9 @@ namespace BouquetEditorSuite
 		{
 			this.ImportList.Clear();
 			this.ImportName.Clear();
-			int num = 0;
-			int num2 = this.LV_KingOfSat.CheckedItems.Count - 1;
-			int i = num;
-			while (i <= num2)
+			int lastChecked = this.LV_KingOfSat.CheckedItems.Count - 1;
+			int i = 0;
+			while (i <= lastChecked)
 			{
 				// The shown position, such as "19.2E", goes into the query unchanged. Both lists
 				// share an index, so entries must be added in pairs.

@@ -43,62 +43,59 @@ namespace BouquetEditorSuite
                 // SaveTimer, before rebinding to the bouquet table.
                 this.ExportSort.RemoveFilter();
                 this.ExportSort.DataSource = this.ExportData.Tables["bouquet"];
-                int num = 0;
-                int num2 = this.ExportData.Tables["alternativindex"].Rows.Count - 1;
-                int num3 = num;
-                while (num3 <= num2)
+                int lastFileIndex = this.ExportData.Tables["alternativindex"].Rows.Count - 1;
+                int fileIndex = 0;
+                while (fileIndex <= lastFileIndex)
                 {
-                    string str = Conversions.ToString(this.ExportData.Tables["alternativindex"].Rows[num3]["file"]);
-                    string path = Path.Combine(filename, str);
+                    string fileName = Conversions.ToString(this.ExportData.Tables["alternativindex"].Rows[fileIndex]["file"]);
+                    string path = Path.Combine(filename, fileName);
                     // Path.Combine returns the second part unchanged when it is rooted, and ..
                     // segments can climb out. Such entries are skipped and no file is written for
                     // them.
                     if (!IsInsideFolder(filename, path))
                     {
-                        num3++;
+                        fileIndex++;
                         continue;
                     }
                     StreamWriter streamWriter = new StreamWriter(path);
                     // Code 0 makes the progress handler show Writing plus this file name.
-                    this.BW_SaveFiles.ReportProgress(0, str);
-                    streamWriter.WriteLine(Operators.ConcatenateObject("#NAME ", this.ExportData.Tables["alternativindex"].Rows[num3]["name"]));
+                    this.BW_SaveFiles.ReportProgress(0, fileName);
+                    streamWriter.WriteLine(Operators.ConcatenateObject("#NAME ", this.ExportData.Tables["alternativindex"].Rows[fileIndex]["name"]));
                     this.ExportSort.RemoveFilter();
                     // Selects the rows for this one file. The previous file's filter was removed
                     // just above.
-                    this.ExportSort.Filter = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject("filename='", this.ExportData.Tables["alternativindex"].Rows[num3]["file"]), "'"));
+                    this.ExportSort.Filter = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject("filename='", this.ExportData.Tables["alternativindex"].Rows[fileIndex]["file"]), "'"));
                     if (this.ExportSort.Count > 0)
                     {
-                        int num4 = 0;
-                        int num5 = this.ExportSort.Count - 1;
-                        int num6 = num4;
-                        while (num6 <= num5)
+                        int lastEntry = this.ExportSort.Count - 1;
+                        int entry = 0;
+                        while (entry <= lastEntry)
                         {
                             // flags is written as read, while the other five fields go through
                             // Dec2HexOne.
-                            object num7 = NewLateBinding.LateGet(this.ExportSort[num6], null, "row", new object[] { "flags" }, null, null, null);
-                            long num8 = Conversions.ToLong(NewLateBinding.LateGet(this.ExportSort[num6], null, "row", new object[] { "servicetype" }, null, null, null));
-                            long num9 = Conversions.ToLong(NewLateBinding.LateGet(this.ExportSort[num6], null, "row", new object[] { "serviceid" }, null, null, null));
-                            long num10 = Conversions.ToLong(NewLateBinding.LateGet(this.ExportSort[num6], null, "row", new object[] { "transponderid" }, null, null, null));
-                            long num11 = Conversions.ToLong(NewLateBinding.LateGet(this.ExportSort[num6], null, "row", new object[] { "networkid" }, null, null, null));
-                            long num12 = Conversions.ToLong(NewLateBinding.LateGet(this.ExportSort[num6], null, "row", new object[] { "namespace" }, null, null, null));
+                            object flags = NewLateBinding.LateGet(this.ExportSort[entry], null, "row", new object[] { "flags" }, null, null, null);
+                            long serviceType = Conversions.ToLong(NewLateBinding.LateGet(this.ExportSort[entry], null, "row", new object[] { "servicetype" }, null, null, null));
+                            long serviceId = Conversions.ToLong(NewLateBinding.LateGet(this.ExportSort[entry], null, "row", new object[] { "serviceid" }, null, null, null));
+                            long transponderId = Conversions.ToLong(NewLateBinding.LateGet(this.ExportSort[entry], null, "row", new object[] { "transponderid" }, null, null, null));
+                            long networkId = Conversions.ToLong(NewLateBinding.LateGet(this.ExportSort[entry], null, "row", new object[] { "networkid" }, null, null, null));
+                            long serviceNamespace = Conversions.ToLong(NewLateBinding.LateGet(this.ExportSort[entry], null, "row", new object[] { "namespace" }, null, null, null));
                             // Field order is flags, servicetype, serviceid, transponderid,
                             // networkid and namespace, followed by three zero fields.
-                            streamWriter.WriteLine(Operators.ConcatenateObject(Operators.ConcatenateObject("#SERVICE 1:", num7), ":" + this.Dec2HexOne(num8) + ":" + this.Dec2HexOne(num9) + ":" + this.Dec2HexOne(num10) + ":" + this.Dec2HexOne(num11) + ":" + this.Dec2HexOne(num12) + ":0:0:0"));
-                            num6++;
+                            streamWriter.WriteLine(Operators.ConcatenateObject(Operators.ConcatenateObject("#SERVICE 1:", flags), ":" + this.Dec2HexOne(serviceType) + ":" + this.Dec2HexOne(serviceId) + ":" + this.Dec2HexOne(transponderId) + ":" + this.Dec2HexOne(networkId) + ":" + this.Dec2HexOne(serviceNamespace) + ":0:0:0"));
+                            entry++;
                         }
                     }
                     streamWriter.WriteLine("");
                     // Uses Write, not WriteLine, so the file ends without a trailing line break.
                     streamWriter.Write("Saved with Bouquet Editor Suite v1.10");
                     streamWriter.Close();
-                    num3++;
+                    fileIndex++;
                 }
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                this.ErrorLog("ExportBouquetError", ex2.ToString());
+                this.ErrorLog("ExportBouquetError", ex.ToString());
                 Interaction.MsgBox(Language.GetString("ExportBouquetError"), MsgBoxStyle.Critical, Language.GetString("Error"));
                 ProjectData.ClearProjectError();
             }
@@ -123,111 +120,108 @@ namespace BouquetEditorSuite
                 ftpClient.Login(Conversions.ToInteger(My.MySettingsProperty.Settings.ftptimeout), this.FTPUserName, this.FTPPassword);
                 if (ftpClient.IsConnected)
                 {
-                    string str = My.MySettingsProperty.Settings.bouqueteditorpath + "\\Services\\" + Path.GetFileNameWithoutExtension(My.MySettingsProperty.Settings.lastsourcefile) + "\\";
+                    string serviceFolder = My.MySettingsProperty.Settings.bouqueteditorpath + "\\Services\\" + Path.GetFileNameWithoutExtension(My.MySettingsProperty.Settings.lastsourcefile) + "\\";
                     FtpItem[] directoryList = ftpClient.GetDirectoryList(Conversions.ToInteger(My.MySettingsProperty.Settings.ftptimeout), this.TimerXMLPath);
-                    int num = 0;
-                    while (num < directoryList.Length)
+                    int itemIndex = 0;
+                    while (itemIndex < directoryList.Length)
                     {
-                        FtpItem ftpItem = directoryList[num];
+                        FtpItem ftpItem = directoryList[itemIndex];
                         if (Operators.CompareString(ftpItem.Name, "timers.xml", false) == 0)
                         {
                             // TimerXMLPath is joined to the file name without a separator, so it
                             // must end with one. TimerXML is set only when timers.xml appears in
                             // the listing; otherwise the Load below fails and the save stops.
-                            ftpClient.GetFile(Conversions.ToInteger(My.MySettingsProperty.Settings.ftptimeout), str + "timers.xml", this.TimerXMLPath + "timers.xml");
-                            this.TimerXML = str + "timers.xml";
+                            ftpClient.GetFile(Conversions.ToInteger(My.MySettingsProperty.Settings.ftptimeout), serviceFolder + "timers.xml", this.TimerXMLPath + "timers.xml");
+                            this.TimerXML = serviceFolder + "timers.xml";
                         }
-                        num++;
+                        itemIndex++;
                     }
                 }
                 ftpClient.Disconnect(Conversions.ToInteger(My.MySettingsProperty.Settings.ftptimeout));
                 xmlDocument.Load(this.TimerXML);
                 // Every existing epg_refresh timer is dropped first, so saving again replaces them
                 // instead of adding duplicates.
-                XmlNodeList xmlNodeList = xmlDocument.SelectNodes("timers/timer[@description='epg_refresh']");
+                XmlNodeList oldTimers = xmlDocument.SelectNodes("timers/timer[@description='epg_refresh']");
                 checked
                 {
-                    foreach (XmlNode current in xmlNodeList)
+                    foreach (XmlNode oldTimer in oldTimers)
                     {
-                        current.ParentNode.RemoveChild(current);
+                        oldTimer.ParentNode.RemoveChild(oldTimer);
                     }
                     // epgtime holds hours and minutes, and the :00 supplies the seconds. All
                     // timers are offset from this time today.
-                    int num2 = this.GetTimestamp(Conversions.ToDate(Conversions.ToString(DateTime.Today) + " " + My.MySettingsProperty.Settings.epgtime + ":00"));
-                    string text = "";
+                    int startTime = this.GetTimestamp(Conversions.ToDate(Conversions.ToString(DateTime.Today) + " " + My.MySettingsProperty.Settings.epgtime + ":00"));
+                    string serviceTypeFilter = "";
                     this.ServiceTypes.Clear();
-                    string[] array = My.MySettingsProperty.Settings.servicetypes.Split(',');
-                    int num3 = 0;
-                    int num4 = array.Length - 1;
-                    int num5 = num3;
-                    while (num5 <= num4)
+                    string[] typeCodes = My.MySettingsProperty.Settings.servicetypes.Split(',');
+                    int lastType = typeCodes.Length - 1;
+                    int typeIndex = 0;
+                    while (typeIndex <= lastType)
                     {
                         // Service type 2 never gets a timer. The check is numeric, so both 2 and
                         // 2.0 are skipped.
-                        if (Conversions.ToDouble(array[num5]) != 2.0)
+                        if (Conversions.ToDouble(typeCodes[typeIndex]) != 2.0)
                         {
-                            this.ServiceTypes.Add("servicetype='" + array[num5] + "'");
+                            this.ServiceTypes.Add("servicetype='" + typeCodes[typeIndex] + "'");
                         }
-                        num5++;
+                        typeIndex++;
                     }
-                    int num6 = 0;
-                    int num7 = this.ServiceTypes.Count - 1;
-                    int num8 = num6;
+                    int lastClause = this.ServiceTypes.Count - 1;
+                    int clauseIndex = 0;
                     // Joins the clauses with OR. With servicetypes 1,2,25 the filter becomes
                     // (servicetype='1' OR servicetype='25') AND filename='EPGRefresh'.
-                    while (num8 <= num7)
+                    while (clauseIndex <= lastClause)
                     {
-                        if (num8 != this.ServiceTypes.Count - 1)
+                        if (clauseIndex != this.ServiceTypes.Count - 1)
                         {
-                            text = text + this.ServiceTypes[num8] + " OR ";
+                            serviceTypeFilter = serviceTypeFilter + this.ServiceTypes[clauseIndex] + " OR ";
                         }
                         else
                         {
-                            text += this.ServiceTypes[num8];
+                            serviceTypeFilter += this.ServiceTypes[clauseIndex];
                         }
-                        num8++;
+                        clauseIndex++;
                     }
-                    this.ExportSort.Filter = "(" + text + ") AND filename='EPGRefresh'";
-                    int num9 = 0;
-                    int num10 = this.ExportSort.Count - 1;
-                    int num11 = num9;
-                    while (num11 <= num10)
+                    this.ExportSort.Filter = "(" + serviceTypeFilter + ") AND filename='EPGRefresh'";
+                    int lastChannel = this.ExportSort.Count - 1;
+                    int channelIndex = 0;
+                    while (channelIndex <= lastChannel)
                     {
-                        XmlNode xmlNode = xmlDocument.SelectSingleNode("timers");
+                        XmlNode timersNode = xmlDocument.SelectSingleNode("timers");
                         // epginterval is in minutes and is converted to whole seconds, so 1.5
                         // gives 90.
-                        int num12 = (int)Math.Round(Conversions.ToDouble(My.MySettingsProperty.Settings.epginterval) * 60.0);
-                        XmlElement xmlElement = xmlDocument.CreateElement("timer");
+                        int intervalSeconds = (int)Math.Round(Conversions.ToDouble(My.MySettingsProperty.Settings.epginterval) * 60.0);
+                        XmlElement timerElement = xmlDocument.CreateElement("timer");
                         // Timers are staggered by one interval and last one second. With an
                         // interval of 90, the third channel (index 2) begins at start+180 and ends
                         // at start+181.
-                        xmlElement.SetAttribute("begin", Conversions.ToString(num2 + num12 * num11));
-                        xmlElement.SetAttribute("end", Conversions.ToString(num2 + num12 * num11 + 1));
+                        timerElement.SetAttribute("begin", Conversions.ToString(startTime + intervalSeconds * channelIndex));
+                        timerElement.SetAttribute("end", Conversions.ToString(startTime + intervalSeconds * channelIndex + 1));
                         // Unlike the #SERVICE lines, the field after the leading 1 is fixed at 0
                         // rather than taken from the row's flags.
-                        xmlElement.SetAttribute("serviceref", "1:0:" + this.Dec2HexOne(Conversions.ToLong(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(this.ExportSort[num11], new object[] { "servicetype" }, null))) + ":" + this.Dec2HexOne(Conversions.ToLong(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(this.ExportSort[num11], new object[] { "serviceid" }, null))) + ":" + this.Dec2HexOne(Conversions.ToLong(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(this.ExportSort[num11], new object[] { "transponderid" }, null))) + ":" + this.Dec2HexOne(Conversions.ToLong(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(this.ExportSort[num11], new object[] { "networkid" }, null))) + ":" + this.Dec2HexOne(Conversions.ToLong(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(this.ExportSort[num11], new object[] { "namespace" }, null))) + ":0:0:0");
-                        xmlElement.SetAttribute("repeated", "127");
-                        xmlElement.SetAttribute("name", "");
-                        xmlElement.SetAttribute("description", "epg_refresh");
+                        timerElement.SetAttribute("serviceref", "1:0:" + this.Dec2HexOne(Conversions.ToLong(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(this.ExportSort[channelIndex], new object[] { "servicetype" }, null))) + ":" + this.Dec2HexOne(Conversions.ToLong(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(this.ExportSort[channelIndex], new object[] { "serviceid" }, null))) + ":" + this.Dec2HexOne(Conversions.ToLong(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(this.ExportSort[channelIndex], new object[] { "transponderid" }, null))) + ":" + this.Dec2HexOne(Conversions.ToLong(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(this.ExportSort[channelIndex], new object[] { "networkid" }, null))) + ":" + this.Dec2HexOne(Conversions.ToLong(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(this.ExportSort[channelIndex], new object[] { "namespace" }, null))) + ":0:0:0");
+                        timerElement.SetAttribute("repeated", "127");
+                        timerElement.SetAttribute("name", "");
+                        timerElement.SetAttribute("description", "epg_refresh");
                         // Only the last timer takes the configured afterrefresh action; all
                         // earlier ones use auto.
-                        if (num11 == this.ExportSort.Count - 1)
+                        if (channelIndex == this.ExportSort.Count - 1)
                         {
-                            xmlElement.SetAttribute("afterevent", My.MySettingsProperty.Settings.afterrefresh);
+                            timerElement.SetAttribute("afterevent", My.MySettingsProperty.Settings.afterrefresh);
                         }
                         else
                         {
-                            xmlElement.SetAttribute("afterevent", "auto");
+                            timerElement.SetAttribute("afterevent", "auto");
                         }
-                        xmlElement.SetAttribute("tags", "");
-                        xmlElement.SetAttribute("disabled", "0");
-                        xmlElement.SetAttribute("justplay", "1");
+                        timerElement.SetAttribute("tags", "");
+                        timerElement.SetAttribute("disabled", "0");
+                        timerElement.SetAttribute("justplay", "1");
                         // An empty text child makes the element save with a full end tag instead
                         // of a self-closing one.
-                        XmlText newChild = xmlDocument.CreateTextNode("");
-                        xmlElement.AppendChild(newChild);
-                        xmlNode.AppendChild(xmlElement);
-                        num11++;
+                        XmlText emptyText = xmlDocument.CreateTextNode("");
+                        timerElement.AppendChild(emptyText);
+                        timersNode.AppendChild(timerElement);
+                        channelIndex++;
                     }
                     // Saves over the local copy that was downloaded above.
                     xmlDocument.Save(this.TimerXML);
@@ -309,60 +303,60 @@ namespace BouquetEditorSuite
             {
                 // Copy then Clear keeps the log tables and columns but none of the rows, so each
                 // run starts with an empty log.
-                DataSet dataSet = My.MyProject.Forms.FormLog.LogData.Copy();
-                dataSet.Clear();
+                DataSet checkLog = My.MyProject.Forms.FormLog.LogData.Copy();
+                checkLog.Clear();
                 this.SymlinkSort.RemoveFilter();
                 this.BW_SymlinkCheck.ReportProgress(0, this.SymlinkSort.Count);
                 // Walks backwards because a missing entry is removed at its own index; going down
                 // keeps the indices still to visit valid.
-                for (int num = this.SymlinkSort.Count - 1; num >= 0; num += -1)
+                for (int entryIndex = this.SymlinkSort.Count - 1; entryIndex >= 0; entryIndex += -1)
                 {
                     // In the pattern the backslash only escapes the colon, so just : * ? " < > |
                     // are replaced and backslashes in name and ref remain path separators. Nothing
                     // is inserted after Picons, so each value must start with its own separator.
-                    string text = My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons" +
+                    string namePath = My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons" +
                                   Regex.Replace(
                                       Conversions.ToString(
-                                          NewLateBinding.LateGet(this.SymlinkSort[num], null, "row",
+                                          NewLateBinding.LateGet(this.SymlinkSort[entryIndex], null, "row",
                                               new object[] { "name" }, null, null, null)),
                                       "[\\:*?\"<>|]", My.MySettingsProperty.Settings.replacechar);
-                    string text2 = My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons" +
+                    string refPath = My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons" +
                                    Regex.Replace(
                                        Conversions.ToString(
-                                           NewLateBinding.LateGet(this.SymlinkSort[num], null, "row",
+                                           NewLateBinding.LateGet(this.SymlinkSort[entryIndex], null, "row",
                                                new object[] { "ref" }, null, null, null)),
                                        "[\\:*?\"<>|]", My.MySettingsProperty.Settings.replacechar);
                     // Reported values start at 1 so the handler can tell them from the set-maximum
                     // message at 0.
-                    this.BW_SymlinkCheck.ReportProgress(checked(num + 1), text2);
-                    if (!File.Exists(text2))
+                    this.BW_SymlinkCheck.ReportProgress(checked(entryIndex + 1), refPath);
+                    if (!File.Exists(refPath))
                     {
                         // Missing entries get no rowid because their row is removed from the list
                         // right after.
-                        DataRow dataRow = dataSet.Tables["log"].NewRow();
-                        dataRow["date"] = DateTime.Now;
-                        dataRow["error"] = Language.GetString("SymlinkNotFound");
-                        dataRow["description"] = Language.GetString("SymlinkNotFoundDescription")
-                            .Replace("%N", Path.GetFileName(text2));
-                        dataSet.Tables["log"].Rows.Add(dataRow);
-                        this.SymlinkSort.RemoveAt(num);
+                        DataRow logRow = checkLog.Tables["log"].NewRow();
+                        logRow["date"] = DateTime.Now;
+                        logRow["error"] = Language.GetString("SymlinkNotFound");
+                        logRow["description"] = Language.GetString("SymlinkNotFoundDescription")
+                            .Replace("%N", Path.GetFileName(refPath));
+                        checkLog.Tables["log"].Rows.Add(logRow);
+                        this.SymlinkSort.RemoveAt(entryIndex);
                         this.SymlinkSort.EndEdit();
                     }
                     else
                     {
-                        DataRow dataRow2 = dataSet.Tables["log"].NewRow();
-                        dataRow2["rowid"] = num;
-                        dataRow2["date"] = DateTime.Now;
-                        dataRow2["error"] = Language.GetString("SymlinkOK");
-                        dataRow2["description"] =
-                            Language.GetString("SymlinkOKDescription").Replace("%N", Path.GetFileName(text2));
-                        dataSet.Tables["log"].Rows.Add(dataRow2);
+                        DataRow logRow = checkLog.Tables["log"].NewRow();
+                        logRow["rowid"] = entryIndex;
+                        logRow["date"] = DateTime.Now;
+                        logRow["error"] = Language.GetString("SymlinkOK");
+                        logRow["description"] =
+                            Language.GetString("SymlinkOKDescription").Replace("%N", Path.GetFileName(refPath));
+                        checkLog.Tables["log"].Rows.Add(logRow);
                         // The name-based file is deleted only when the ref file exists, and only
                         // inside Picons, since a name holding .. could resolve elsewhere.
-                        if (File.Exists(text) &&
-                            IsInsideFolder(My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons", text))
+                        if (File.Exists(namePath) &&
+                            IsInsideFolder(My.MySettingsProperty.Settings.bouqueteditorpath + "\\Picons", namePath))
                         {
-                            File.Delete(text);
+                            File.Delete(namePath);
                         }
                     }
                     // Adds 25 ms per entry, so 400 entries take at least 10 seconds.
@@ -370,30 +364,29 @@ namespace BouquetEditorSuite
                 }
                 this.SymlinkData.WriteXml(My.MySettingsProperty.Settings.bouqueteditorpath +
                                           "\\Picons\\symlinks.xml");
-                string text3 = My.MySettingsProperty.Settings.bouqueteditorpath + "/Logs/SymlinkCheckLog.xml";
-                if (File.Exists(text3))
+                string logPath = My.MySettingsProperty.Settings.bouqueteditorpath + "/Logs/SymlinkCheckLog.xml";
+                if (File.Exists(logPath))
                 {
-                    File.Delete(text3);
+                    File.Delete(logPath);
                 }
-                dataSet.WriteXml(text3);
+                checkLog.WriteXml(logPath);
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                this.ErrorLog("CheckSymlinkError", ex2.ToString());
+                this.ErrorLog("CheckSymlinkError", ex.ToString());
                 Interaction.MsgBox(Language.GetString("CheckSymlinkError"), MsgBoxStyle.Critical,
                     Language.GetString("Error"));
                 // symlinks.xml is written even on failure, so rows removed before the error are
                 // kept on disk.
                 this.SymlinkData.WriteXml(My.MySettingsProperty.Settings.bouqueteditorpath +
                                           "\\Picons\\symlinks.xml");
-                string text3 = My.MySettingsProperty.Settings.bouqueteditorpath + "/Logs/SymlinkCheckLog.xml";
-                if (File.Exists(text3))
+                string logPath = My.MySettingsProperty.Settings.bouqueteditorpath + "/Logs/SymlinkCheckLog.xml";
+                if (File.Exists(logPath))
                 {
-                    File.Delete(text3);
+                    File.Delete(logPath);
                 }
-                this.LogData.WriteXml(text3);
+                this.LogData.WriteXml(logPath);
                 ProjectData.ClearProjectError();
             }
         }
@@ -430,7 +423,7 @@ namespace BouquetEditorSuite
                 checked
                 {
                     // The loop counts down, so the label counts up. With Maximum 10, the first
-                    // entry (num 9) reports 10 and shows 1/10, and the last (num 0) reports 1 and
+                    // entry (entryIndex 9) reports 10 and shows 1/10, and the last (entryIndex 0) reports 1 and
                     // shows 10/10.
                     My.MyProject.Forms.FormProgress.LB_Status.Text =
                         Conversions.ToString(My.MyProject.Forms.FormProgress.P_Status.Maximum -
