@@ -77,16 +77,16 @@ namespace BouquetEditorSuite
             // twice and nothing changes, so this must run once.
             checked
             {
-                int num = CM_SelectServiceTypes.Items.Count - 1;
+                int lastServiceItem = CM_SelectServiceTypes.Items.Count - 1;
                 int i = 0;
-                while (i <= num)
+                while (i <= lastServiceItem)
                 {
                     CM_SelectServiceTypes.Items[i].Click += new EventHandler(CMServiceItem_Click);
                     i += 1;
                 }
-                int num2 = CM_SelectBouquetTypes.Items.Count - 1;
+                int lastBouquetItem = CM_SelectBouquetTypes.Items.Count - 1;
                 int j = 0;
-                while (j <= num2)
+                while (j <= lastBouquetItem)
                 {
                     CM_SelectBouquetTypes.Items[j].Click += new EventHandler(CMBouquetItem_Click);
                     j += 1;
@@ -124,9 +124,9 @@ namespace BouquetEditorSuite
             My.MySettingsProperty.Settings.showservicecells.Clear();
             checked
             {
-                int num = CM_SelectServiceTypes.Items.Count - 1;
+                int lastItem = CM_SelectServiceTypes.Items.Count - 1;
                 int i = 0;
-                while (i <= num)
+                while (i <= lastItem)
                 {
                     if (((ToolStripMenuItem)CM_SelectServiceTypes.Items[i]).Checked)
                     {
@@ -176,9 +176,9 @@ namespace BouquetEditorSuite
             My.MySettingsProperty.Settings.showbouquetcells.Clear();
             checked
             {
-                int num = CM_SelectBouquetTypes.Items.Count - 1;
+                int lastItem = CM_SelectBouquetTypes.Items.Count - 1;
                 int i = 0;
-                while (i <= num)
+                while (i <= lastItem)
                 {
                     if (((ToolStripMenuItem)CM_SelectBouquetTypes.Items[i]).Checked)
                     {
@@ -210,26 +210,26 @@ namespace BouquetEditorSuite
 
         private void MI_AlternativeDelete_Click(object sender, EventArgs e)
         {
-            string str = "";
-            // If the index is out of range or the cell is empty, str stays empty and nothing is
-            // changed.
+            string alternativeFile = "";
+            // If the index is out of range or the cell is empty, alternativeFile stays empty and
+            // nothing is changed.
             if (RowIndex < ViewBouquet.Rows.Count)
             {
-                str = Conversions.ToString(ViewBouquet.Rows[RowIndex].Cells["DGV_BouquetAlternative"].Value);
+                alternativeFile = Conversions.ToString(ViewBouquet.Rows[RowIndex].Cells["DGV_BouquetAlternative"].Value);
             }
 
-            bool flag = false;
-            if (Operators.CompareString(str, "", false) != 0)
+            bool memberRestored = false;
+            if (Operators.CompareString(alternativeFile, "", false) != 0)
             {
-                int num;
+                int lastIndexRow;
                 checked
                 {
-                    num = ChannelData.Tables["alternativindex"].Rows.Count - 1;
+                    lastIndexRow = ChannelData.Tables["alternativindex"].Rows.Count - 1;
                 }
 
-                for (int i = 0; i <= num; i++)
+                for (int i = 0; i <= lastIndexRow; i++)
                 {
-                    if (Operators.CompareString(ChannelData.Tables["alternativindex"].Rows[i]["file"].ToString(), str, false) == 0)
+                    if (Operators.CompareString(ChannelData.Tables["alternativindex"].Rows[i]["file"].ToString(), alternativeFile, false) == 0)
                     {
                         // Only the first matching index entry is removed.
                         ChannelData.Tables["alternativindex"].Rows[i].Delete();
@@ -237,28 +237,28 @@ namespace BouquetEditorSuite
                     }
                 }
 
-                int num2;
+                int lastBouquetRow;
                 checked
                 {
-                    num2 = ChannelData.Tables["bouquet"].Rows.Count - 1;
+                    lastBouquetRow = ChannelData.Tables["bouquet"].Rows.Count - 1;
                 }
 
                 int alternativIndex = -1;
-                for (int i = 0; i <= num2; i++)
+                for (int i = 0; i <= lastBouquetRow; i++)
                 {
-                    if (Operators.CompareString(ChannelData.Tables["bouquet"].Rows[i]["alternativ"].ToString(), str, false) == 0)
+                    if (Operators.CompareString(ChannelData.Tables["bouquet"].Rows[i]["alternativ"].ToString(), alternativeFile, false) == 0)
                     {
                         alternativIndex = i;
                         break;
                     }
                 }
-                for (int i = 0; i <= num2; i++)
+                for (int i = 0; i <= lastBouquetRow; i++)
                 {
-                    if (Operators.CompareString(ChannelData.Tables["bouquet"].Rows[i]["alternativ"].ToString(), str, false) == 0)
+                    if (Operators.CompareString(ChannelData.Tables["bouquet"].Rows[i]["alternativ"].ToString(), alternativeFile, false) == 0)
                     {
                         alternativIndex = i;
                     }
-                    if (Operators.CompareString(ChannelData.Tables["bouquet"].Rows[i]["filename"].ToString(), str, false) == 0 && !flag && alternativIndex >= 0)
+                    if (Operators.CompareString(ChannelData.Tables["bouquet"].Rows[i]["filename"].ToString(), alternativeFile, false) == 0 && !memberRestored && alternativIndex >= 0)
                     {
                         ChannelData.Tables["bouquet"].Rows[alternativIndex]["piconexist"] =
                             RuntimeHelpers.GetObjectValue(ChannelData.Tables["bouquet"].Rows[i]["piconexist"]);
@@ -285,7 +285,7 @@ namespace BouquetEditorSuite
                         ChannelData.Tables["bouquet"].Rows[alternativIndex]["alternativ"] =
                             RuntimeHelpers.GetObjectValue(ChannelData.Tables["bouquet"].Rows[i]["alternativ"]);
                         // The restored row now carries the current bouquet's file name, so it no
-                        // longer equals str and survives the deletion pass below.
+                        // longer equals alternativeFile and survives the deletion pass below.
                         ChannelData.Tables["bouquet"].Rows[alternativIndex]["filename"] =
                             RuntimeHelpers.GetObjectValue(ViewBouquetList.SelectedNode.Tag);
                         ChannelData.Tables["bouquet"].Rows[alternativIndex]["filename"] =
@@ -293,7 +293,7 @@ namespace BouquetEditorSuite
                         // Clearing alternativ unlinks the restored row from the group being
                         // dissolved.
                         ChannelData.Tables["bouquet"].Rows[alternativIndex]["alternativ"] = "";
-                        flag = true;
+                        memberRestored = true;
                     }
                 }
 
@@ -303,14 +303,14 @@ namespace BouquetEditorSuite
                     // AcceptChanges removes it at once, which shifts later indices.
                     for (int i = ChannelData.Tables["bouquet"].Rows.Count - 1; i >= 0; i += -1)
                     {
-                        if (Operators.CompareString(ChannelData.Tables["bouquet"].Rows[i]["filename"].ToString(), str, false) == 0)
+                        if (Operators.CompareString(ChannelData.Tables["bouquet"].Rows[i]["filename"].ToString(), alternativeFile, false) == 0)
                         {
                             ChannelData.Tables["bouquet"].Rows[i].Delete();
                         }
                     }
                 }
 
-                DeleteNode(ViewBouquetList.Nodes, str);
+                DeleteNode(ViewBouquetList.Nodes, alternativeFile);
                 ReCheckBouquetPicon();
             }
         }
@@ -407,44 +407,44 @@ namespace BouquetEditorSuite
             newrowdetails.Clear();
             removelist.Clear();
 
-            int num;
+            int lastViewRow;
             checked
             {
-                num = ViewBouquet.RowCount - 1;
+                lastViewRow = ViewBouquet.RowCount - 1;
             }
-            for (int i = 0; i <= num; i++)
+            for (int i = 0; i <= lastViewRow; i++)
             {
-                string text;
+                string rowDetails;
                 // Rows whose service type equals 2 are not captured. Since every view row is
                 // removed below, those rows are gone after the rebuild.
                 if (Operators.ConditionalCompareObjectNotEqual(ViewBouquet.Rows[i].Cells["DGV_BouquetServiceType"].Value, 2, false))
                 {
-                    text = string.Empty;
-                    text = Conversions.ToString(Operators.ConcatenateObject(text,
+                    rowDetails = string.Empty;
+                    rowDetails = Conversions.ToString(Operators.ConcatenateObject(rowDetails,
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetPicon"].Value, ",")));
-                    text = Conversions.ToString(Operators.ConcatenateObject(text,
+                    rowDetails = Conversions.ToString(Operators.ConcatenateObject(rowDetails,
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetChannelName"].Value, ",")));
-                    text = Conversions.ToString(Operators.ConcatenateObject(text,
+                    rowDetails = Conversions.ToString(Operators.ConcatenateObject(rowDetails,
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetOrbitalPosition"].Value, ",")));
-                    text = Conversions.ToString(Operators.ConcatenateObject(text,
+                    rowDetails = Conversions.ToString(Operators.ConcatenateObject(rowDetails,
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetTransponderID"].Value, ",")));
-                    text = Conversions.ToString(Operators.ConcatenateObject(text,
+                    rowDetails = Conversions.ToString(Operators.ConcatenateObject(rowDetails,
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetServiceID"].Value, ",")));
-                    text = Conversions.ToString(Operators.ConcatenateObject(text,
+                    rowDetails = Conversions.ToString(Operators.ConcatenateObject(rowDetails,
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetNetworkID"].Value, ",")));
-                    text = Conversions.ToString(Operators.ConcatenateObject(text,
+                    rowDetails = Conversions.ToString(Operators.ConcatenateObject(rowDetails,
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetServiceType"].Value, ",")));
-                    text = Conversions.ToString(Operators.ConcatenateObject(text,
+                    rowDetails = Conversions.ToString(Operators.ConcatenateObject(rowDetails,
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetNamespace"].Value, ",")));
-                    text = Conversions.ToString(Operators.ConcatenateObject(text,
+                    rowDetails = Conversions.ToString(Operators.ConcatenateObject(rowDetails,
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetName"].Value, ",")));
-                    text = Conversions.ToString(Operators.ConcatenateObject(text,
+                    rowDetails = Conversions.ToString(Operators.ConcatenateObject(rowDetails,
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetFlags"].Value, ",")));
-                    text = Conversions.ToString(Operators.ConcatenateObject(text,
+                    rowDetails = Conversions.ToString(Operators.ConcatenateObject(rowDetails,
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetServiceIndex"].Value, ",")));
-                    text = Conversions.ToString(Operators.ConcatenateObject(text,
+                    rowDetails = Conversions.ToString(Operators.ConcatenateObject(rowDetails,
                         Operators.ConcatenateObject(ViewBouquet.Rows[i].Cells["DGV_BouquetAlternative"].Value, ",")));
-                    newrowdetails.Add(text);
+                    newrowdetails.Add(rowDetails);
                 }
             }
 
@@ -458,31 +458,31 @@ namespace BouquetEditorSuite
                 }
             }
 
-            int num2;
+            int lastDetail;
             checked
             {
-                num2 = newrowdetails.Count - 1;
+                lastDetail = newrowdetails.Count - 1;
             }
-            for (int i = 0; i <= num2; i++)
+            for (int i = 0; i <= lastDetail; i++)
             {
                 // Each captured line ends with a comma, so Split yields 13 parts and the last one
                 // is empty. Name sits at 8 and channel name at 1 because of the capture order
                 // above. A comma inside any value shifts every later index.
-                string[] array = newrowdetails[i].Split(new char[] { ',' });
+                string[] fields = newrowdetails[i].Split(new char[] { ',' });
                 DataRow dataRow = ChannelData.Tables["bouquet"].NewRow();
-                dataRow["piconexist"] = array[0];
-                dataRow["name"] = array[8];
-                dataRow["orbitalposition"] = array[2];
-                dataRow["transponderid"] = array[3];
-                dataRow["serviceid"] = array[4];
-                dataRow["networkid"] = array[5];
-                dataRow["servicetype"] = array[6];
-                dataRow["namespace"] = array[7];
-                dataRow["channelname"] = array[1];
-                dataRow["flags"] = array[9];
-                dataRow["serviceindex"] = array[10];
+                dataRow["piconexist"] = fields[0];
+                dataRow["name"] = fields[8];
+                dataRow["orbitalposition"] = fields[2];
+                dataRow["transponderid"] = fields[3];
+                dataRow["serviceid"] = fields[4];
+                dataRow["networkid"] = fields[5];
+                dataRow["servicetype"] = fields[6];
+                dataRow["namespace"] = fields[7];
+                dataRow["channelname"] = fields[1];
+                dataRow["flags"] = fields[9];
+                dataRow["serviceindex"] = fields[10];
                 dataRow["filename"] = BouquetFileName;
-                dataRow["alternativ"] = array[11];
+                dataRow["alternativ"] = fields[11];
                 // Every row is inserted at the same index, so table order comes out reversed: A,
                 // B, C end up as C, B, A. The displayed order comes from BouquetSort.
                 ChannelData.Tables["bouquet"].Rows.InsertAt(dataRow, BouquetFileIndex);
@@ -496,12 +496,12 @@ namespace BouquetEditorSuite
             // Clearing first stops keys from an earlier run from suppressing rows in this one.
             transponderlist.Clear();
 
-            int num;
+            int lastServiceRow;
             checked
             {
-                num = ChannelData.Tables["service"].Rows.Count - 1;
+                lastServiceRow = ChannelData.Tables["service"].Rows.Count - 1;
             }
-            for (int i = 0; i <= num; i++)
+            for (int i = 0; i <= lastServiceRow; i++)
             {
                 // The key is transponder and network joined by a dash, for example 1070 and 1 give
                 // "1070-1". Only one row is produced per pair.

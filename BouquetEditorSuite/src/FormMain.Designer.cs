@@ -11,25 +11,25 @@ namespace BouquetEditorSuite
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                global::System.Windows.Forms.MouseEventHandler obj0 = new global::System.Windows.Forms.MouseEventHandler(ViewService_MouseDown);
-                global::System.Windows.Forms.MouseEventHandler obj1 = new global::System.Windows.Forms.MouseEventHandler(ViewService_MouseMove);
-                global::System.EventHandler obj2 = new global::System.EventHandler(ViewService_DragLeave);
-                global::System.Windows.Forms.DataGridViewCellPaintingEventHandler obj3 = new global::System.Windows.Forms.DataGridViewCellPaintingEventHandler(ViewService_CellPainting);
-                global::System.Windows.Forms.DataGridViewCellEventHandler obj4 = new global::System.Windows.Forms.DataGridViewCellEventHandler(ViewService_CellDoubleClick);
+                global::System.Windows.Forms.MouseEventHandler mouseDownHandler = new global::System.Windows.Forms.MouseEventHandler(ViewService_MouseDown);
+                global::System.Windows.Forms.MouseEventHandler mouseMoveHandler = new global::System.Windows.Forms.MouseEventHandler(ViewService_MouseMove);
+                global::System.EventHandler dragLeaveHandler = new global::System.EventHandler(ViewService_DragLeave);
+                global::System.Windows.Forms.DataGridViewCellPaintingEventHandler cellPaintingHandler = new global::System.Windows.Forms.DataGridViewCellPaintingEventHandler(ViewService_CellPainting);
+                global::System.Windows.Forms.DataGridViewCellEventHandler cellDoubleClickHandler = new global::System.Windows.Forms.DataGridViewCellEventHandler(ViewService_CellDoubleClick);
                 if (_ViewService != null) {
-                    _ViewService.MouseDown -= obj0;
-                    _ViewService.MouseMove -= obj1;
-                    _ViewService.DragLeave -= obj2;
-                    _ViewService.CellPainting -= obj3;
-                    _ViewService.CellDoubleClick -= obj4;
+                    _ViewService.MouseDown -= mouseDownHandler;
+                    _ViewService.MouseMove -= mouseMoveHandler;
+                    _ViewService.DragLeave -= dragLeaveHandler;
+                    _ViewService.CellPainting -= cellPaintingHandler;
+                    _ViewService.CellDoubleClick -= cellDoubleClickHandler;
                 }
                 _ViewService = value;
                 if (_ViewService != null) {
-                    _ViewService.MouseDown += obj0;
-                    _ViewService.MouseMove += obj1;
-                    _ViewService.DragLeave += obj2;
-                    _ViewService.CellPainting += obj3;
-                    _ViewService.CellDoubleClick += obj4;
+                    _ViewService.MouseDown += mouseDownHandler;
+                    _ViewService.MouseMove += mouseMoveHandler;
+                    _ViewService.DragLeave += dragLeaveHandler;
+                    _ViewService.CellPainting += cellPaintingHandler;
+                    _ViewService.CellDoubleClick += cellDoubleClickHandler;
                 }
             }
         }
@@ -41,13 +41,13 @@ namespace BouquetEditorSuite
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                global::System.EventHandler obj0 = new global::System.EventHandler(TB_TypeFilter_LostFocus);
+                global::System.EventHandler lostFocusHandler = new global::System.EventHandler(TB_TypeFilter_LostFocus);
                 if (_TB_TypeFilter != null) {
-                    _TB_TypeFilter.LostFocus -= obj0;
+                    _TB_TypeFilter.LostFocus -= lostFocusHandler;
                 }
                 _TB_TypeFilter = value;
                 if (_TB_TypeFilter != null) {
-                    _TB_TypeFilter.LostFocus += obj0;
+                    _TB_TypeFilter.LostFocus += lostFocusHandler;
                 }
             }
         }
@@ -81,16 +81,16 @@ namespace BouquetEditorSuite
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                global::System.EventHandler obj0 = new global::System.EventHandler(TB_NameFilter_TextChanged);
-                global::System.EventHandler obj1 = new global::System.EventHandler(TB_NameFilter_LostFocus);
+                global::System.EventHandler textChangedHandler = new global::System.EventHandler(TB_NameFilter_TextChanged);
+                global::System.EventHandler lostFocusHandler = new global::System.EventHandler(TB_NameFilter_LostFocus);
                 if (_TB_NameFilter != null) {
-                    _TB_NameFilter.TextChanged -= obj0;
-                    _TB_NameFilter.LostFocus -= obj1;
+                    _TB_NameFilter.TextChanged -= textChangedHandler;
+                    _TB_NameFilter.LostFocus -= lostFocusHandler;
                 }
                 _TB_NameFilter = value;
                 if (_TB_NameFilter != null) {
-                    _TB_NameFilter.TextChanged += obj0;
-                    _TB_NameFilter.LostFocus += obj1;
+                    _TB_NameFilter.TextChanged += textChangedHandler;
+                    _TB_NameFilter.LostFocus += lostFocusHandler;
                 }
             }
         }
@@ -113,13 +113,13 @@ namespace BouquetEditorSuite
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                global::System.EventHandler obj0 = new global::System.EventHandler(CB_PiconFilter_CheckedChanged);
+                global::System.EventHandler checkedChangedHandler = new global::System.EventHandler(CB_PiconFilter_CheckedChanged);
                 if (_CB_PiconFilter != null) {
-                    _CB_PiconFilter.CheckedChanged -= obj0;
+                    _CB_PiconFilter.CheckedChanged -= checkedChangedHandler;
                 }
                 _CB_PiconFilter = value;
                 if (_CB_PiconFilter != null) {
-                    _CB_PiconFilter.CheckedChanged += obj0;
+                    _CB_PiconFilter.CheckedChanged += checkedChangedHandler;
                 }
             }
         }
@@ -142,13 +142,13 @@ namespace BouquetEditorSuite
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                global::System.EventHandler obj0 = new global::System.EventHandler(C_SatelliteFilter_SelectedIndexChanged);
+                global::System.EventHandler selectedIndexChangedHandler = new global::System.EventHandler(C_SatelliteFilter_SelectedIndexChanged);
                 if (_C_SatelliteFilter != null) {
-                    _C_SatelliteFilter.SelectedIndexChanged -= obj0;
+                    _C_SatelliteFilter.SelectedIndexChanged -= selectedIndexChangedHandler;
                 }
                 _C_SatelliteFilter = value;
                 if (_C_SatelliteFilter != null) {
-                    _C_SatelliteFilter.SelectedIndexChanged += obj0;
+                    _C_SatelliteFilter.SelectedIndexChanged += selectedIndexChangedHandler;
                 }
             }
         }
@@ -160,13 +160,13 @@ namespace BouquetEditorSuite
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                global::System.EventHandler obj0 = new global::System.EventHandler(C_ProviderFilter_SelectedIndexChanged);
+                global::System.EventHandler selectedIndexChangedHandler = new global::System.EventHandler(C_ProviderFilter_SelectedIndexChanged);
                 if (_C_ProviderFilter != null) {
-                    _C_ProviderFilter.SelectedIndexChanged -= obj0;
+                    _C_ProviderFilter.SelectedIndexChanged -= selectedIndexChangedHandler;
                 }
                 _C_ProviderFilter = value;
                 if (_C_ProviderFilter != null) {
-                    _C_ProviderFilter.SelectedIndexChanged += obj0;
+                    _C_ProviderFilter.SelectedIndexChanged += selectedIndexChangedHandler;
                 }
             }
         }

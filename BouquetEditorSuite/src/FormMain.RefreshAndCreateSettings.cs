@@ -13,7 +13,6 @@ namespace BouquetEditorSuite
         private void MI_RefreshBouquet_Click(object sender, EventArgs e)
         {
             transponderlist.Clear();
-            int loopTo = ChannelData.Tables["bouquet"].Rows.Count - 1;
             for (int r = 0; r <= ChannelData.Tables["bouquet"].Rows.Count - 1; r++)
             {
                 // One refresh entry per transponder/network pair, ignoring servicetype 2. The
