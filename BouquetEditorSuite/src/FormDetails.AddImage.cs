@@ -225,8 +225,7 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var e = ex;
-                My.MyProject.Forms.FormMain.ErrorLog("AddImageError", e.ToString());
+                My.MyProject.Forms.FormMain.ErrorLog("AddImageError", ex.ToString());
                 Interaction.MsgBox(Language.GetString("AddImageError"), MsgBoxStyle.Critical, Language.GetString("Error"));
                 ProjectData.ClearProjectError();
             }
@@ -418,8 +417,7 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var e = ex;
-                My.MyProject.Forms.FormMain.ErrorLog("ViewImageError", e.ToString());
+                My.MyProject.Forms.FormMain.ErrorLog("ViewImageError", ex.ToString());
                 Interaction.MsgBox(Language.GetString("ViewImageError"), MsgBoxStyle.Critical, Language.GetString("Error"));
                 ProjectData.ClearProjectError();
             }

@@ -638,10 +638,9 @@ namespace BouquetEditorSuite
             {
                 // Sets and then clears the Visual Basic runtime error state around the handler.
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
                 // The log gets the full exception text, while the user only sees the localized
                 // message.
-                MyProject.Forms.FormMain.ErrorLog("LoadChannelError", exception.ToString());
+                MyProject.Forms.FormMain.ErrorLog("LoadChannelError", ex.ToString());
                 Interaction.MsgBox(Language.GetString("LoadChannelError"), MsgBoxStyle.Critical, Language.GetString("Error"));
                 ProjectData.ClearProjectError();
             }

@@ -320,8 +320,7 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex1 = ex;
-                ErrorLog("CheckPiconError", ex1.ToString());
+                ErrorLog("CheckPiconError", ex.ToString());
                 Interaction.MsgBox(Language.GetString("CheckPiconError"), MsgBoxStyle.Critical, Language.GetString("Error"));
                 string LogPath = BouquetEditorSuite.My.MySettings.Default.bouqueteditorpath + "/Logs/PiconCheckLog.xml";
                 if (File.Exists(LogPath))

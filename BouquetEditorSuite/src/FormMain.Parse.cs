@@ -183,8 +183,7 @@ namespace BouquetEditorSuite
                 // Any exception, including a read error, is logged and ends the program with exit
                 // code 0.
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
-                ErrorLog("ServiceParseError", exception.ToString());
+                ErrorLog("ServiceParseError", ex.ToString());
                 Interaction.MsgBox(Language.GetString("ServiceParseError"), MsgBoxStyle.Critical, Language.GetString("Error"));
                 Environment.Exit(0);
                 ProjectData.ClearProjectError();
@@ -378,8 +377,7 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
-                ErrorLog("BouquetIndexParseError", exception.ToString());
+                ErrorLog("BouquetIndexParseError", ex.ToString());
                 Interaction.MsgBox(Language.GetString("BouquetIndexParseError"), MsgBoxStyle.Critical, Language.GetString("Error"));
                 Environment.Exit(0);
                 ProjectData.ClearProjectError();
@@ -493,8 +491,7 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
-                ErrorLog("BouquetParseError", exception.ToString());
+                ErrorLog("BouquetParseError", ex.ToString());
                 Interaction.MsgBox(Language.GetString("BouquetParseError"), MsgBoxStyle.Critical, Language.GetString("Error"));
                 Environment.Exit(0);
                 ProjectData.ClearProjectError();
@@ -646,8 +643,7 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
-                ErrorLog("AlternativParseError", exception.ToString());
+                ErrorLog("AlternativParseError", ex.ToString());
                 Interaction.MsgBox(Language.GetString("BouquetParseError"), MsgBoxStyle.Critical, Language.GetString("Error"));
                 Environment.Exit(0);
                 ProjectData.ClearProjectError();
@@ -672,8 +668,7 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
-                ErrorLog("AlternativIndexSplitError", exception.ToString());
+                ErrorLog("AlternativIndexSplitError", ex.ToString());
                 Interaction.MsgBox(Language.GetString("AlternativIndexSplitError"), MsgBoxStyle.Critical, Language.GetString("Error"));
                 Environment.Exit(0);
                 ProjectData.ClearProjectError();
@@ -810,8 +805,7 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var exception = ex;
-                ErrorLog("TransponderSplitError", exception.ToString());
+                ErrorLog("TransponderSplitError", ex.ToString());
                 Interaction.MsgBox(Language.GetString("TransponderSplitError"), MsgBoxStyle.Critical, Language.GetString("Error"));
                 Environment.Exit(0);
                 ProjectData.ClearProjectError();

@@ -115,9 +115,8 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var ex1 = ex;
                 Interaction.MsgBox(Language.GetString("KOSDataDownloadError"), MsgBoxStyle.Critical, Language.GetString("Error"));
-                ErrorLog("KOSDataDownloadError", ex1.Message);
+                ErrorLog("KOSDataDownloadError", ex.Message);
                 ClearFile();
                 My.MyProject.Forms.FormProgress.Close();
                 ProjectData.ClearProjectError();

@@ -173,10 +173,9 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception exception = ex;
                 // Errors are logged and shown but not rethrown, so the caller carries on as if the
                 // save finished. Files already written stay on disk.
-                this.ErrorLog("ExportBouquetIndexError", exception.ToString());
+                this.ErrorLog("ExportBouquetIndexError", ex.ToString());
                 Interaction.MsgBox(this.Language.GetString("ExportBouquetIndexError"), MsgBoxStyle.Critical, this.Language.GetString("Error"));
                 // Clears the error state set above so it does not linger into later VB-style error
                 // checks.
@@ -277,8 +276,7 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                ErrorLog("ExportBouquetError", ex2.ToString());
+                ErrorLog("ExportBouquetError", ex.ToString());
                 Interaction.MsgBox(Language.GetString("ExportBouquetError"), MsgBoxStyle.Critical, Language.GetString("Error"));
                 ProjectData.ClearProjectError();
             }

@@ -1141,8 +1141,7 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var errorEx = ex;
-                My.MyProject.Forms.FormMain.ErrorLog("DeleteProfilError", errorEx.ToString());
+                My.MyProject.Forms.FormMain.ErrorLog("DeleteProfilError", ex.ToString());
                 Interaction.MsgBox(My.MyProject.Forms.FormMain.Language.GetString("DeleteProfilError"), MsgBoxStyle.Critical, My.MyProject.Forms.FormMain.Language.GetString("Error"));
                 ProjectData.ClearProjectError();
             }
@@ -1423,10 +1422,9 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var errorEx = ex;
 
                 // Show all error
-                Interaction.MsgBox(errorEx.Message, MsgBoxStyle.OkOnly, null);
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
 
                 // Write log file
                 if (TelnetLog != null)
@@ -1623,7 +1621,6 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var errorEx = ex;
                 if (TelnetLog != null)
                 {
                     TelnetLog.Write(RecvString.Replace(" \b", "") + "\r\n");
@@ -1662,7 +1659,6 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var errorEx = ex;
                 FTPStatus = Language.GetString("ConnectionError");
                 ProjectData.ClearProjectError();
             }
@@ -1730,7 +1726,6 @@ namespace BouquetEditorSuite
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var errorEx = ex;
                 HTTPStatus = Language.GetString("ConnectionError");
                 ProjectData.ClearProjectError();
             }
