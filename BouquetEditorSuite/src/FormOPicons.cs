@@ -828,10 +828,10 @@ namespace BouquetEditorSuite
 			if (RegexSize(((TextBox)sender).Text))
 			{
 				((TextBox)sender).BackColor = Color.White;
-				string[] array = ((TextBox)sender).Text.Split(';');
+				string[] parts = ((TextBox)sender).Text.Split(';');
 				// Both parts are at most three digits after RegexSize, so the range is 0 to 999
 				// and ToInteger cannot overflow.
-				Size size = new Size(Conversions.ToInteger(array[0]), Conversions.ToInteger(array[1]));
+				Size size = new Size(Conversions.ToInteger(parts[0]), Conversions.ToInteger(parts[1]));
 				Size size2 = default(Size);
 				if (Operators.CompareString(((TextBox)sender).Name, "TB_HDPiconSize", false) == 0)
 				{
@@ -911,13 +911,13 @@ namespace BouquetEditorSuite
             fOpen.FileName = "Default Picon.png";
             if (fOpen.ShowDialog() == DialogResult.OK)
             {
-              string str = MySettingsProperty.Settings.bouqueteditorpath + "\\Picons\\Default Picon.png";
+              string defaultPicon = MySettingsProperty.Settings.bouqueteditorpath + "\\Picons\\Default Picon.png";
               // Copying a file onto itself would fail, so picking the target file itself is
               // skipped. The comparison is an exact, case-sensitive string match.
-              if (Operators.CompareString(str, fOpen.FileName, false) != 0)
+              if (Operators.CompareString(defaultPicon, fOpen.FileName, false) != 0)
               {
                 // Overwrite is true, so any existing Default Picon.png is replaced.
-                File.Copy(fOpen.FileName, str, true);
+                File.Copy(fOpen.FileName, defaultPicon, true);
                 // Windows accepts "/" here as well as "\\", so this path names the same file as
                 // the copy target.
                 this.P_DefaultPicon.Image = MyProject.Forms.FormMain.OpenImage(MySettingsProperty.Settings.bouqueteditorpath + "/Picons/Default Picon.png");
