@@ -21,7 +21,7 @@ namespace BouquetEditorSuite
         /// </summary>
         public FormAirVideo()
         {
-            Load += FormConvert_Load;
+            Load += FormAirVideo_Load;
             Convert = false;
             Types = new List<string>();
             FileList = new List<string>();
@@ -58,7 +58,7 @@ namespace BouquetEditorSuite
         /// </summary>
         public List<string> TypeList;
 
-        private void FormConvert_Load(object sender, EventArgs e)
+        private void FormAirVideo_Load(object sender, EventArgs e)
         {
 
             try
