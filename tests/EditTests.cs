@@ -449,6 +449,37 @@ namespace BouquetEditorSuite.Tests
         }
 
         [Fact]
+        public void DoubleClickedEntryFoundAmongAllChannelsShowsItsDetails()
+        {
+            Ui.Run(() => main.C_SatelliteFilter.SelectedItem = "19.2E Sample Sat A");
+            Ui.Post(() => Call("ViewBouquet_CellDoubleClick", main.ViewBouquet, new DataGridViewCellEventArgs(1, 2)));
+            Assert.StartsWith("ShowAllChannels", Ui.DismissMessage());
+            Ui.WaitUntil(() => Ui.Windows("FormDetails").Count == 1, 10);
+            Ui.Run(() => MyProject.Forms.FormDetails.Close());
+            Ui.WaitUntil(() => Ui.Windows("FormDetails").Count == 0);
+        }
+
+        [Fact]
+        public void EntryDraggedBelowTheLastRowGoesToTheEndOfItsBouquet()
+        {
+            bool done = false;
+            Ui.Post(() =>
+            {
+                BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                ((List<DataGridViewRow>)typeof(FormMain).GetField("RowList", flags).GetValue(main)).Add(main.ViewBouquet.Rows[2]);
+                typeof(FormMain).GetField("droptype", flags).SetValue(main, "bouquet");
+                typeof(FormMain).GetField("mdindex", flags).SetValue(main, 2);
+                Point below = main.ViewBouquet.PointToScreen(new Point(20, main.ViewBouquet.GetRowDisplayRectangle(5, false).Bottom + 5));
+                Call("ViewBouquet_DragDrop", main.ViewBouquet, new DragEventArgs(null, 0, below.X, below.Y, DragDropEffects.Move, DragDropEffects.Move));
+                done = true;
+            });
+            Ui.WaitUntil(() => done || Ui.Windows("MessageBoxForm").Count > 0);
+            Assert.Empty(Ui.Windows("MessageBoxForm"));
+            Assert.Equal(new[] { "HD Channels", "Alpha HD", "SD Channels", "Alpha SD", "Gamma One", "Delta HD" }, Names("userbouquet.favourites.tv"));
+            Assert.Equal("userbouquet.favourites.tv", Ui.Run(() => main.ChannelData.Tables["bouquet"].Rows[5]["filename"]));
+        }
+
+        [Fact]
         public void MarkerGoesBeforeTheClickedRow()
         {
             Ui.Run(() => main.RowIndex = 2);
@@ -547,6 +578,8 @@ namespace BouquetEditorSuite.Tests
             Ui.WaitUntil(() => Ui.Windows("FormCreate").Count == 0);
             Assert.Equal("22", Rows("bouquet", "filename='userbouquet.favourites.tv' AND serviceid='102'")[0]["servicetype"]);
             Assert.Equal(6, Ui.Run(() => main.ViewBouquet.RowCount));
+            // Each picon style links the new reference to the old picon.
+            Assert.Single(Ui.Run(() => main.SymlinkData.Tables["symlink"].Select("style='3D' AND name='\\3D\\Reference\\1_0_16_66_401_1_C00000_0_0_0.png'")));
             Assert.Contains("#SERVICE 1:0:16:66:401:1:C00000:0:0:0", Read(SaveLocal(), "userbouquet.favourites.tv"));
         }
     }

@@ -74,7 +74,7 @@ namespace BouquetEditorSuite
 					if (Operators.ConditionalCompareObjectNotEqual(servicetype, TB_Rename.Text, false))
 					{
 						My.MyProject.Forms.FormMain.ViewBouquet.Rows[RowIndex].Cells["DGV_BouquetServiceType"].Value = TB_Rename.Text;
-						foreach (string servicetyperef in Strings.Split("HD,SD,SD", ","))
+						foreach (string servicetyperef in Strings.Split("HD,SD,3D", ","))
 						{
 							string[] refer;
 							string reference;

@@ -111,10 +111,10 @@ namespace BouquetEditorSuite
                                                 My.MyProject.Forms.FormDetails.ShowDialog();
                                             }
                                         }
-                                    }
-                                    else
-                                    {
-                                        My.MyProject.Forms.FormDetails.ShowDialog();
+                                        else
+                                        {
+                                            My.MyProject.Forms.FormDetails.ShowDialog();
+                                        }
                                     }
 
                                     break;
@@ -470,9 +470,10 @@ namespace BouquetEditorSuite
                 var Coordinates = bw.PointToClient(new Point(e.X, e.Y));
                 // This local hides the RowIndex field for the rest of the method.
                 int RowIndex = ViewBouquet.HitTest(Coordinates.X, Coordinates.Y).RowIndex;
-                // Dropping below the last row gives -1, so the rows are appended at the end.
+                // Dropping below the last row gives -1, so the rows are appended at the end. Moved
+                // rows leave their place first, so their last place is one row higher.
                 if (RowIndex == -1)
-                    RowIndex = ViewBouquet.RowCount;
+                    RowIndex = droptype == "bouquet" ? ViewBouquet.RowCount - 1 : ViewBouquet.RowCount;
                 // When the drop row lies after the drag start (mdindex), the rows are handled in
                 // reverse. The selection loop below then counts down from RowIndex to match.
                 if (RowIndex > mdindex)
