@@ -122,6 +122,9 @@ namespace BouquetEditorSuite.Tests
                 Assert.Equal(new Size(300, 200), S.hdpiconsize);
                 // The box keeps the focus and would complain again on leaving it.
                 MyProject.Forms.FormOPicons.TB_HDPiconSize.Text = "300;200";
+                // A right click clears the picon colour, which asks for a restart.
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(MyProject.Forms.FormOPicons.P_Color, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0) });
+                Assert.True(options.Restart);
                 options.B_Cancel.PerformClick();
                 S.hdpiconsize = hd;
                 S.thumbnailsize1 = thumb;
@@ -139,13 +142,13 @@ namespace BouquetEditorSuite.Tests
             Ui.WaitUntil(() => MyProject.Forms.FormProfil.Visible);
             Ui.Run(() =>
             {
-                MyProject.Forms.FormProfil.TB_Profil.Text = "Box2";
+                MyProject.Forms.FormProfil.TB_Profil.Text = "E2";
                 MyProject.Forms.FormProfil.B_OK.PerformClick();
             });
             Ui.WaitUntil(() => !MyProject.Forms.FormProfil.Visible);
             Ui.Run(() =>
             {
-                Assert.Equal("Box2", page.CB_Profil.SelectedItem);
+                Assert.Equal("E2", page.CB_Profil.SelectedItem);
                 page.TB_FTPIP.Text = "127.0.0.2";
                 page.TB_FTPPort.Text = "2121";
                 page.C_BoxTypeSoftware.SelectedIndex = 1;
@@ -157,17 +160,18 @@ namespace BouquetEditorSuite.Tests
             Ui.WaitUntil(() => !options.Visible);
             Ui.Run(() =>
             {
-                Assert.Contains("Box2", main.TS_ProfileSelect.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
-                Assert.True(main.LoadProfil("Box2"));
+                Assert.Contains("E2", main.TS_ProfileSelect.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                Assert.True(main.LoadProfil("E2"));
                 Assert.Equal(new[] { "127.0.0.2", "2121", "E2", "/srv/", "/srv/", "/var/mnt/usb/picon/" }, new[] { main.FTPIP, main.FTPPort, main.BoxType, main.ServicePath, main.TimerXMLPath, main.PiconPath });
                 main.LoadProfil(S.lastprofile);
             });
 
             OpenOptions(3);
-            Ui.Run(() => page.CB_Profil.SelectedItem = "Box2");
+            // The Default entry holds "E2" too (its box type); only the chosen profile goes.
+            Ui.Run(() => page.CB_Profil.SelectedItem = "E2");
             Ui.Post(() => Raise(page.P_RemoveProfil, "OnClick"));
             Answer(DialogResult.OK);
-            Ui.WaitUntil(() => !S.networkprofiles.Cast<string>().Any(p => p.StartsWith("Box2†")));
+            Ui.WaitUntil(() => !S.networkprofiles.Cast<string>().Any(p => p.StartsWith("E2†")));
             Ui.Run(() => page.CB_Profil.SelectedItem = "Default");
             Ui.Post(() => Raise(page.P_RemoveProfil, "OnClick"));
             Answer(DialogResult.OK);
@@ -176,7 +180,7 @@ namespace BouquetEditorSuite.Tests
             {
                 Assert.Single(S.networkprofiles.Cast<string>(), p => p.StartsWith("Default†"));
                 options.B_OK.PerformClick();
-                Assert.DoesNotContain("Box2", main.TS_ProfileSelect.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                Assert.DoesNotContain("E2", main.TS_ProfileSelect.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
             });
         }
 

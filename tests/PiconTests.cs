@@ -168,10 +168,19 @@ namespace BouquetEditorSuite.Tests
         [Fact]
         public void CreatePicons()
         {
+            Ui.Run(() =>
+            {
+                // A linked picon whose name holds a folder, and an old HD link that the created picon replaces.
+                main.ChannelData.Tables["service"].Select("name='No Picon'")[0]["name"] = "No/Picon";
+                main.SymlinkData.Tables["symlink"].Rows.Add("Name", "SD", "Windows", "\\SD\\Name\\No/Picon.png", "\\SD\\Name\\Good One.png");
+                main.SymlinkData.Tables["symlink"].Rows.Add("Name", "HD", "Windows", "\\HD\\Name\\Linked One.png", "\\HD\\Name\\Gone.png");
+            });
             List<string> log = Job(() => main.TS_CreatePicons.PerformClick(), "FormSelect", f => ((FormSelect)f).B_Create.PerformClick(), "PiconCreate");
             Assert.Equal("0 PiconCreated", log[0]);
             Assert.True(File.Exists(Path.Combine(data, "Picons", "HD", "Name", "Too Large.png")));
             Assert.True(File.Exists(Path.Combine(data, "Picons", "HD", "Name", "Linked One.png")));
+            Assert.True(File.Exists(Path.Combine(data, "Picons", "HD", "Name", "No", "Picon.png")));
+            Assert.Empty(Ui.Run(() => main.SymlinkData.Tables["symlink"].Select("style='HD'")));
         }
 
         [Fact]

@@ -129,7 +129,7 @@ namespace BouquetEditorSuite
 
                             //check if symlink exists
                             SymlinkSort.RemoveFilter();
-                            SymlinkSort.Filter = "type='" + types[3] + "' AND style='" + types[0] + "' AND name='" + _path.Replace(My.MySettings.Default.bouqueteditorpath + "\\Picons", "").Replace("'", "''") + "'";
+                            SymlinkSort.Filter = "type='" + types[3] + "' AND style='" + types[2] + "' AND name='" + _path.Replace(My.MySettings.Default.bouqueteditorpath + "\\Picons", "").Replace("'", "''") + "'";
                             // A link entry already stored under the target name is removed and
                             // symlinks.xml is rewritten, so the copied file takes the place of
                             // that link.
@@ -147,6 +147,7 @@ namespace BouquetEditorSuite
                             // created.
                             if (File.Exists(piconpath))
                             {
+                                if (!Directory.Exists(Path.GetDirectoryName(_path))) { Directory.CreateDirectory(Path.GetDirectoryName(_path)); }
                                 File.Copy(piconpath, _path, true);
                             }
                             else

@@ -361,8 +361,8 @@ namespace BouquetEditorSuite
             set
             {
                 // Both handlers go on Click, and handlers run in the order they are added. The
-                // restart comparison therefore runs before the colour dialog or right-click reset
-                // changes BackColor.
+                // colour dialog or right-click reset therefore changes BackColor before the restart
+                // comparison runs.
                 EventHandler handler = new EventHandler(this.P_Color_Click);
                 EventHandler handler2 = new EventHandler(this.P_Color_MouseClick);
                 // Handlers are detached from the old control before attaching to the new one, so
@@ -375,8 +375,8 @@ namespace BouquetEditorSuite
                 this._P_Color = value;
                 if (this._P_Color != null)
                 {
-                    this._P_Color.Click += handler;
                     this._P_Color.Click += handler2;
+                    this._P_Color.Click += handler;
                 }
             }
         }

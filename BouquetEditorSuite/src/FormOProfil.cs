@@ -1107,7 +1107,7 @@ namespace BouquetEditorSuite
                     {
                         if (!Microsoft.VisualBasic.CompilerServices.Operators.ConditionalCompareObjectEqual(CB_Profil.SelectedItem, "Default", false))
                         {
-                            if (My.MySettingsProperty.Settings.networkprofiles[ni].Contains(Conversions.ToString(CB_Profil.SelectedItem)))
+                            if (My.MySettingsProperty.Settings.networkprofiles[ni].Split('†')[0] == Conversions.ToString(CB_Profil.SelectedItem))
                             {
                                 for (int i = 0; i <= My.MyProject.Forms.FormMain.MI_OpenFile.DropDownItems.Count - 1; i++)
                                 {
