@@ -49,8 +49,8 @@ namespace SettingsCleaner
 
                     foreach (var directory in directories)
                     {
-                        // Paths nested under a folder already deleted here no longer exist;
-                        // Directory.Delete then throws, and the catch reports failure.
+                        // Only the top level is listed, so each folder is deleted once with all
+                        // it holds.
                         Directory.Delete(directory, true);
                     }
 

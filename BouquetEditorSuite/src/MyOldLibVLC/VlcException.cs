@@ -26,7 +26,7 @@ namespace BouquetEditorSuite.MyOldLibVLC {
         public override string Message {
             get {
                 var localEx = this.Ex;
-                return clsOldLibVlc.libvlc_exception_get_message(ref localEx);
+                return System.Runtime.InteropServices.Marshal.PtrToStringAnsi(clsOldLibVlc.libvlc_exception_get_message(ref localEx));
             }
         }
 

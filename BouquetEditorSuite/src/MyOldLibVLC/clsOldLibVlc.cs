@@ -28,11 +28,11 @@ namespace BouquetEditorSuite.MyOldLibVLC {
         [DllImport("tools\\vlc\\libvlc.dll", EntryPoint="libvlc_media_player_release")]
         public static extern void libvlc_media_player_release(System.IntPtr player);
         /// <summary>
-        /// The returned string is marshalled by the runtime, which takes ownership of the native
-        /// buffer.
+        /// The returned buffer belongs to the library, so it is read as a pointer and copied, not
+        /// freed by the runtime.
         /// </summary>
         [DllImport("tools\\vlc\\libvlc.dll", EntryPoint="libvlc_exception_get_message")]
-        public static extern string libvlc_exception_get_message(ref libvlc_exception_t p_exception);
+        public static extern System.IntPtr libvlc_exception_get_message(ref libvlc_exception_t p_exception);
         [DllImport("tools\\vlc\\libvlc.dll", EntryPoint="libvlc_exception_init")]
         public static extern void libvlc_exception_init(ref libvlc_exception_t p_exception);
         [DllImport("tools\\vlc\\libvlc.dll", EntryPoint="libvlc_exception_raised")]
